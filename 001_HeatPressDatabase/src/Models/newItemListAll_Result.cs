@@ -1,0 +1,38 @@
+namespace HeatPressDatabase.Models
+{
+    using System;
+    
+    public partial class newItemListAll_Result
+    {
+        /// <summary>
+        /// Item listing with Variant as text and non-nullable DesignID and DesignNumber.
+        /// </summary>
+        public string DesignNo { get; set; }
+        public int DesignID { get; set; }
+        public int DesignNumber { get; set; }
+        public Nullable<int> ItemID { get; set; }
+        public string Variant { get; set; }
+        public string DesignName { get; set; }
+        public string Company { get; set; }
+        public string Description { get; set; }
+        public string Color { get; set; }
+        public string VendorName { get; set; }
+        public Nullable<int> QtyOrdered { get; set; }
+        public Nullable<int> QtyReceived { get; set; }
+        public Nullable<int> QtyUsed { get; set; }
+        public Nullable<int> QtyOnOrder { get; set; }
+        /// <summary>
+        /// Null means no orders were found; treat it as zero before doing arithmetic.
+        /// </summary>
+        public Nullable<int> QtyOnHand { get; set; }
+        public Nullable<int> AnnualUsage { get; set; }
+        public string BoxLocation { get; set; }
+        public string Garment { get; set; }
+        public string Location { get; set; }
+        public string StoreType { get; set; }
+        /// <summary>
+        /// Fract is returned as text only.
+        /// </summary>
+        public string Fract { get; set; }
+    }
+}

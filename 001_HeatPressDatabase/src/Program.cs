@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace HeatPressDatabase
+{
+static class Program
+{
+    /// <summary>
+    ///  The main entry point for the application.
+    /// </summary>
+    [STAThread]
+    static void Main()
+    {
+        Application.EnableVisualStyles();
+        // Must run before any window is created.
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(new Main_HeatPressInventory());
+    }
+}
+
+}
