@@ -36,7 +36,7 @@ namespace HeatPressDatabase
                 grid.ClearSelection();
                 // The row is picked by ID first, then by the first row whose name column reads
                 // "None"; if nothing matches, ID resets to 0 and the status text is cleared.
-                move = Check.SelectRowByID(grid.Rows, "CustomerID", ID);
+                move = Check.SelectRowByID(grid.Rows, "CodeID", ID);
                 if (!move) move = Check.SelectRowByString(grid.Rows, "FirstName", "None");
                 if (!move) move = Check.SelectRowByString(grid.Rows, "LastName", "None");
                 if (!move) move = Check.SelectRowByString(grid.Rows, "CompanyName", "None");

@@ -238,6 +238,7 @@ namespace HeatPressDatabase
             // overwrite the status text.
             if (e.CurrentRow != null && e.CurrentRow.Cells.Count > 0 && e.CurrentRow.Cells["CustomerID"] != null && e.CurrentRow.Cells["CustomerID"].Value != null && reload)
             {
+                ID = (int)e.CurrentRow.Cells["CustomerID"].Value;
                 UpdateSelectionText();
             }
         }

@@ -865,10 +865,10 @@ namespace HeatPressDatabase
             GridViewRowInfo row = grid.SelectedRows[0];
 
             if (row.Cells.Count == 0) return;
-            if (row.Cells[2] == null) return;
-            if (row.Cells[2].Value == null) return;
+            if (row.Cells["ItemID"] == null) return;
+            if (row.Cells["ItemID"].Value == null) return;
 
-            Int32 _itemID = (Int32)row.Cells[2].Value;
+            Int32 _itemID = (Int32)row.Cells["ItemID"].Value;
             // The stored position is reused by AddMainGridItem after every inventory reload, not
             // just this one.
             currentSelectedRowNumber = row.ViewInfo.CurrentIndex;
@@ -924,12 +924,12 @@ namespace HeatPressDatabase
             GridViewRowInfo row = grid.SelectedRows[0];
 
             if (row.Cells.Count == 0) return;
-            if (row.Cells[0] == null) return;
-            if (row.Cells[0].Value == null) return;
+            if (row.Cells["ItemID"] == null) return;
+            if (row.Cells["ItemID"].Value == null) return;
 
-            // Cell 0 is used as the item ID here, while the click and double-click handlers read
-            // cell 2. Each relies on its own column position.
-            Int32 _itemID = (Int32)row.Cells[0].Value;
+            // The item ID is read by column name: cell 0 is DesignNo, and the all-items list has
+            // ItemID in another position than the on-hand list.
+            Int32 _itemID = (Int32)row.Cells["ItemID"].Value;
 
             lblStatus.Text = "Deleting #" + _itemID.ToString();
             if (RadMessageBox.Show("Are you sure you want to delete item #" + _itemID.ToString() + "?", "Delete item", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -943,7 +943,8 @@ namespace HeatPressDatabase
                 lblStatus.Text = "";
         }
         /// <summary>
-        /// Only updates the status text. The variant ID is read from cell 2 and must be 1 or more.
+        /// Only updates the status text. The variant ID is read from the ItemID column and must be 1
+        /// or more.
         /// </summary>
         private void GridMain_Click(object sender, EventArgs e)
         {
@@ -954,10 +955,10 @@ namespace HeatPressDatabase
             GridViewRowInfo row = xcol[0];
 
             if (row.Cells.Count == 0) return;
-            if (row.Cells[2] == null) return;
-            if (row.Cells[2].Value == null) return;
+            if (row.Cells["ItemID"] == null) return;
+            if (row.Cells["ItemID"].Value == null) return;
 
-            Int32 _itemID = (Int32)row.Cells[2].Value;
+            Int32 _itemID = (Int32)row.Cells["ItemID"].Value;
 
             if (_itemID < 1) return;
 
@@ -1239,7 +1240,7 @@ namespace HeatPressDatabase
                 {
                     ReportOrderSignOff rpt = new ReportOrderSignOff();
 
-                    rpt.DataSource = heatPressEntities.ItemReportBoxCover((Int32)row.Cells["OrderID"].Value);
+                    rpt.DataSource = heatPressEntities.ItemReportBoxCover((Int32)row.Cells["ItemID"].Value);
 
                     InstanceReportSource instanceReportSource1 = new InstanceReportSource();
                     instanceReportSource1.ReportDocument = rpt;
@@ -1249,8 +1250,7 @@ namespace HeatPressDatabase
             }
         }
         /// <summary>
-        /// Cell 1 is read as the order ID, so this depends on the column order of the receiving
-        /// result.
+        /// The order ID is read by column name, since SetupReceivingGrid has moved the columns.
         /// </summary>
         private void BtnOpenPrintLabel_Click(object sender, EventArgs e)
         {
@@ -1263,10 +1263,10 @@ namespace HeatPressDatabase
             GridViewRowInfo row = gridReceiving.SelectedRows[0];
 
             if (row.Cells.Count == 0) return;
-            if (row.Cells[1] == null) return;
-            if (row.Cells[1].Value == null) return;
+            if (row.Cells["OrderID"] == null) return;
+            if (row.Cells["OrderID"].Value == null) return;
 
-            int _orderID = (int)row.Cells[1].Value;
+            int _orderID = (int)row.Cells["OrderID"].Value;
 
             ReportQtyLabelvs rpt = new ReportQtyLabelvs();
             rpt.DataSource = heatPressEntities.OrderQty(_orderID);

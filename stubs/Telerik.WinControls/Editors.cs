@@ -31,9 +31,6 @@ namespace Telerik.WinControls.UI
             AutoSize = true;
         }
 
-        public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
-
         public ContentAlignment TextAlignment
         {
             get { return TextAlign; }
@@ -46,27 +43,18 @@ namespace Telerik.WinControls.UI
 
     public class RadTextBox : TextBox, ISupportInitialize
     {
-        public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
-
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class RadButton : Button, ISupportInitialize
     {
-        public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
-
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
-        public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
-
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -77,9 +65,6 @@ namespace Telerik.WinControls.UI
     /// </summary>
     public class RadSpinEditor : NumericUpDown
     {
-        public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
-
         public new decimal Value
         {
             get { return base.Value; }

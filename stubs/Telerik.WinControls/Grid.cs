@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
 
@@ -48,7 +49,12 @@ namespace Telerik.WinControls.UI
         public bool AllowAddNewRow
         {
             get { return allowAddNewRow; }
-            set { allowAddNewRow = value; Grid.Reset(); }
+            set
+            {
+                if (allowAddNewRow == value) return;
+                allowAddNewRow = value;
+                Grid.Reset();
+            }
         }
 
         public bool AllowEditRow
@@ -60,14 +66,24 @@ namespace Telerik.WinControls.UI
         public bool EnableFiltering
         {
             get { return enableFiltering; }
-            set { enableFiltering = value; Grid.Reset(); }
+            set
+            {
+                if (enableFiltering == value) return;
+                enableFiltering = value;
+                Grid.Reset();
+            }
         }
 
         /// <summary>With EnableFiltering, raises the grid's CustomFiltering for each row.</summary>
         public bool EnableCustomFiltering
         {
             get { return enableCustomFiltering; }
-            set { enableCustomFiltering = value; Grid.Reset(); }
+            set
+            {
+                if (enableCustomFiltering == value) return;
+                enableCustomFiltering = value;
+                Grid.Reset();
+            }
         }
 
         /// <summary>Groups start expanded; setting it expands the groups there are.</summary>
@@ -146,6 +162,9 @@ namespace Telerik.WinControls.UI
         private int updating;
         private bool viewDirty;
         private bool fillDirty;
+        private bool fillPosted;
+        private readonly Thread uiThread = Thread.CurrentThread;
+        private readonly Control marshal = new Control { Visible = false };
         private bool readOnly;
 
         public RadGridView()
@@ -155,7 +174,7 @@ namespace Telerik.WinControls.UI
             SortDescriptors.Changed += (s, e) => Reset();
             GroupDescriptors.Changed += (s, e) => Reset();
 
-            view = new DataGridView
+            view = new GridDataView(this)
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -174,11 +193,15 @@ namespace Telerik.WinControls.UI
             view.CellClick += View_CellClick;
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.MouseUp += View_MouseUp;
+            view.RowPostPaint += View_RowPostPaint;
             view.DataError += (s, e) => e.ThrowException = false;
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             Controls.Add(view);
             Size = new Size(240, 150);
+            // A window of its own on the UI thread, so that a data source set from a loader thread
+            // can send the DataGridView work back before the form has a window.
+            IntPtr handle = marshal.Handle;
         }
 
         #region Events
@@ -289,7 +312,9 @@ namespace Telerik.WinControls.UI
                 Reset();
                 RowsReset?.Invoke(this, EventArgs.Empty);
                 GridViewRowInfo first = shown.OfType<GridViewDataRowInfo>().FirstOrDefault();
-                SetCurrentRow(first, false);
+                // With no rows left the current row is dropped quietly: handlers read the row they get.
+                if (first == null) currentRow = null;
+                else SetCurrentRow(first, false);
                 if (first != null) SetRowSelected(first, true);
             }
         }
@@ -297,6 +322,12 @@ namespace Telerik.WinControls.UI
         #endregion
 
         #region Methods
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) marshal.Dispose();
+            base.Dispose(disposing);
+        }
 
         public void ClearSelection()
         {
@@ -392,7 +423,28 @@ namespace Telerik.WinControls.UI
             fillDirty = true;
             if (updating > 0) return;
             ComputeView();
-            FillView();
+            if (Thread.CurrentThread == uiThread)
+            {
+                FillView();
+                return;
+            }
+            if (fillPosted) return;
+            fillPosted = true;
+            OnUiThread(() =>
+            {
+                fillPosted = false;
+                if (fillDirty && updating == 0) FillView();
+            });
+        }
+
+        /// <summary>
+        /// Runs the action now on the UI thread, or posts it there from another thread: the
+        /// program sets data sources from its loader threads.
+        /// </summary>
+        internal void OnUiThread(Action action)
+        {
+            if (Thread.CurrentThread == uiThread) action();
+            else if (!marshal.IsDisposed) marshal.BeginInvoke(action);
         }
 
         internal void ResetGroupExpansion()
@@ -580,6 +632,11 @@ namespace Telerik.WinControls.UI
         internal void ApplyOptions()
         {
             if (view == null || MasterTemplate == null) return;
+            if (Thread.CurrentThread != uiThread)
+            {
+                OnUiThread(ApplyOptions);
+                return;
+            }
             view.ReadOnly = readOnly || !MasterTemplate.AllowEditRow;
             view.RowHeadersVisible = MasterTemplate.ShowRowHeaderColumn;
             view.ColumnHeadersVisible = MasterTemplate.ShowColumnHeaders;
@@ -601,11 +658,11 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        private int FirstVisibleColumn(bool text)
+        private int FirstVisibleColumn()
         {
             for (int i = 0; i < view.Columns.Count; i++)
             {
-                if (view.Columns[i].Visible && (!text || !(view.Columns[i] is DataGridViewCheckBoxColumn))) return i;
+                if (view.Columns[i].Visible) return i;
             }
             return -1;
         }
@@ -633,25 +690,24 @@ namespace Telerik.WinControls.UI
                 }
                 newRowIndex = -1;
                 if (Columns.Count == 0) return;
-                int textColumn = FirstVisibleColumn(true);
                 foreach (GridViewRowInfo row in shown)
                 {
                     object[] values = new object[Columns.Count];
-                    GridViewGroupRowInfo group = row as GridViewGroupRowInfo;
-                    if (group != null)
-                    {
-                        if (textColumn >= 0) values[textColumn] = (group.IsExpanded ? "- " : "+ ") + group.HeaderText;
-                    }
-                    else
+                    if (!(row is GridViewGroupRowInfo))
                     {
                         for (int i = 0; i < values.Length; i++) values[i] = row.GetValue(Columns[i]);
                     }
                     int index = view.Rows.Add(values);
-                    if (group != null)
+                    if (row is GridViewGroupRowInfo)
                     {
-                        view.Rows[index].ReadOnly = true;
-                        view.Rows[index].DefaultCellStyle.BackColor = Color.FromArgb(225, 232, 245);
-                        view.Rows[index].DefaultCellStyle.Font = new Font(view.Font, FontStyle.Bold);
+                        // A group row shows no cells: its header is painted across the row.
+                        DataGridViewRow viewRow = view.Rows[index];
+                        for (int i = 0; i < values.Length; i++)
+                        {
+                            if (viewRow.Cells[i] is DataGridViewCheckBoxCell) viewRow.Cells[i] = new DataGridViewTextBoxCell();
+                        }
+                        viewRow.ReadOnly = true;
+                        viewRow.DefaultCellStyle.BackColor = Color.FromArgb(225, 232, 245);
                     }
                 }
                 if (CanAddNew) newRowIndex = view.Rows.Add();
@@ -663,15 +719,81 @@ namespace Telerik.WinControls.UI
             SyncView();
         }
 
+        private void View_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= shown.Count || !(shown[e.RowIndex] is GridViewGroupRowInfo group)) return;
+            Rectangle bounds = e.RowBounds;
+            if (view.RowHeadersVisible)
+            {
+                bounds.X += view.RowHeadersWidth;
+                bounds.Width -= view.RowHeadersWidth;
+            }
+            bool selected = view.Rows[e.RowIndex].Selected;
+            using (Brush brush = new SolidBrush(selected ? view.DefaultCellStyle.SelectionBackColor : Color.FromArgb(225, 232, 245)))
+            using (Font font = new Font(view.Font, FontStyle.Bold))
+            {
+                e.Graphics.FillRectangle(brush, bounds);
+                TextRenderer.DrawText(e.Graphics, (group.IsExpanded ? "- " : "+ ") + group.HeaderText, font, bounds,
+                    selected ? view.DefaultCellStyle.SelectionForeColor : view.DefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
+        }
+
+        /// <summary>
+        /// The DataGridView moves to its first row when its handle or binding context is made; the
+        /// grid keeps its own current row and selection and shows them again afterwards.
+        /// </summary>
+        private sealed class GridDataView : DataGridView
+        {
+            private readonly RadGridView owner;
+
+            public GridDataView(RadGridView owner)
+            {
+                this.owner = owner;
+            }
+
+            protected override void OnHandleCreated(EventArgs e)
+            {
+                owner.syncing++;
+                try
+                {
+                    base.OnHandleCreated(e);
+                }
+                finally
+                {
+                    owner.syncing--;
+                }
+                owner.SyncView();
+            }
+
+            protected override void OnBindingContextChanged(EventArgs e)
+            {
+                owner.syncing++;
+                try
+                {
+                    base.OnBindingContextChanged(e);
+                }
+                finally
+                {
+                    owner.syncing--;
+                }
+                owner.SyncView();
+            }
+        }
+
         /// <summary>Shows the grid's current row and selection in the DataGridView.</summary>
         private void SyncView()
         {
-            if (updating > 0 || fillDirty) return;
+            if (view == null || updating > 0 || fillDirty) return;
+            if (Thread.CurrentThread != uiThread)
+            {
+                OnUiThread(SyncView);
+                return;
+            }
             syncing++;
             try
             {
                 int index = currentRow == null ? -1 : shown.IndexOf(currentRow);
-                int column = FirstVisibleColumn(false);
+                int column = FirstVisibleColumn();
                 if (index >= 0 && column >= 0) view.CurrentCell = view[column, index];
                 else if (view.CurrentCell != null && (view.CurrentCell.RowIndex != newRowIndex || newRowIndex < 0)) view.CurrentCell = null;
                 view.ClearSelection();
@@ -696,6 +818,11 @@ namespace Telerik.WinControls.UI
         /// <summary>Shows a value set by code in its cell.</summary>
         internal void OnCellValueSet(GridViewRowInfo row, GridViewDataColumn column)
         {
+            if (Thread.CurrentThread != uiThread)
+            {
+                OnUiThread(() => OnCellValueSet(row, column));
+                return;
+            }
             int index = shown.IndexOf(row);
             if (fillDirty || index < 0 || index >= view.Rows.Count || column.Index < 0 || column.Index >= view.Columns.Count) return;
             syncing++;

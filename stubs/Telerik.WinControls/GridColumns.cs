@@ -54,7 +54,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 headerText = value;
-                if (ViewColumn != null) ViewColumn.HeaderText = HeaderText;
+                ApplyToView(c => c.HeaderText = HeaderText);
             }
         }
 
@@ -64,7 +64,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 width = value;
-                if (ViewColumn != null) ViewColumn.Width = Math.Max(value, 5);
+                ApplyToView(c => c.Width = Math.Max(value, 5));
             }
         }
 
@@ -74,7 +74,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 isVisible = value;
-                if (ViewColumn != null) ViewColumn.Visible = value;
+                ApplyToView(c => c.Visible = value);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 readOnly = value;
-                if (ViewColumn != null) ViewColumn.ReadOnly = value;
+                ApplyToView(c => c.ReadOnly = value);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 formatString = value;
-                ViewColumn?.DataGridView?.Invalidate();
+                ApplyToView(c => c.DataGridView?.Invalidate());
             }
         }
 
@@ -124,6 +124,16 @@ namespace Telerik.WinControls.UI
         public virtual Type DataType
         {
             get { return Property == null ? typeof(string) : Property.PropertyType; }
+        }
+
+        /// <summary>Passes a change on to the shown column, on the UI thread.</summary>
+        private void ApplyToView(Action<DataGridViewColumn> apply)
+        {
+            if (ViewColumn == null || Grid == null) return;
+            Grid.OnUiThread(() =>
+            {
+                if (ViewColumn != null) apply(ViewColumn);
+            });
         }
 
         internal string Format(object value)

@@ -35,7 +35,7 @@ namespace Telerik.WinControls.UI
             {
                 if (item.Visibility != ElementVisibility.Visible) continue;
                 RadItem clicked = item;
-                ToolStripMenuItem entry = new ToolStripMenuItem(item.Text) { Name = item.Name, Enabled = item.Enabled };
+                ToolStripMenuItem entry = new ToolStripMenuItem(item.Text) { Name = item.Name };
                 entry.Click += (s, e) => clicked.PerformClick();
                 strip.Items.Add(entry);
             }

@@ -23,13 +23,13 @@ namespace Telerik.WinControls.UI
         public int DropDownWidth
         {
             get { return owner.Combo.DropDownWidth; }
-            set { owner.Combo.DropDownWidth = Math.Max(1, value); }
+            set { owner.EditorControl.OnUiThread(() => owner.Combo.DropDownWidth = Math.Max(1, value)); }
         }
 
         public int DropDownHeight
         {
             get { return owner.Combo.DropDownHeight; }
-            set { owner.Combo.DropDownHeight = Math.Max(1, value); }
+            set { owner.EditorControl.OnUiThread(() => owner.Combo.DropDownHeight = Math.Max(1, value)); }
         }
 
         public RadGridView EditorControl { get { return owner.EditorControl; } }
@@ -47,7 +47,7 @@ namespace Telerik.WinControls.UI
         {
             EditorControl = new RadGridView { AllowAddNewRow = false, ReadOnly = true };
             MultiColumnComboBoxElement = new RadMultiColumnComboBoxElement(this);
-            EditorControl.RowsReset += (s, e) => FillItems();
+            EditorControl.RowsReset += (s, e) => EditorControl.OnUiThread(FillItems);
             EditorControl.CurrentRowChanged += EditorControl_CurrentRowChanged;
             Combo.SelectedIndexChanged += Combo_SelectedIndexChanged;
             Controls.Add(Combo);
@@ -92,7 +92,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 displayMember = value;
-                FillItems();
+                EditorControl.OnUiThread(FillItems);
             }
         }
 
@@ -179,6 +179,17 @@ namespace Telerik.WinControls.UI
 
         private void EditorControl_CurrentRowChanged(object sender, CurrentRowChangedEventArgs e)
         {
+            EditorControl.OnUiThread(ShowSelectedIndex);
+            if (quiet > 0) return;
+            SelectedIndexChanged?.Invoke(this, e);
+            object value = SelectedValue;
+            if (SameValue(value, lastValue) && (value == null) == (lastValue == null)) return;
+            lastValue = value;
+            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void ShowSelectedIndex()
+        {
             syncing++;
             try
             {
@@ -188,12 +199,6 @@ namespace Telerik.WinControls.UI
             {
                 syncing--;
             }
-            if (quiet > 0) return;
-            SelectedIndexChanged?.Invoke(this, e);
-            object value = SelectedValue;
-            if (SameValue(value, lastValue) && (value == null) == (lastValue == null)) return;
-            lastValue = value;
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void Combo_SelectedIndexChanged(object sender, EventArgs e)

@@ -10,14 +10,6 @@ namespace Telerik.WinControls.UI
     {
         public event EventHandler SelectedPageChanged;
 
-        public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
-
-        public TabPageCollection Pages
-        {
-            get { return TabPages; }
-        }
-
         public RadPageViewPage SelectedPage
         {
             get { return SelectedTab as RadPageViewPage; }

@@ -12,12 +12,9 @@ namespace Telerik.WinControls
     {
         private string text = "";
         private ElementVisibility visibility = ElementVisibility.Visible;
-        private bool enabled = true;
         private Control host;
 
         public string Name { get; set; }
-        public string ToolTipText { get; set; }
-        public System.Drawing.Image Image { get; set; }
 
         public event EventHandler Click;
         public event EventHandler TextChanged;
@@ -45,16 +42,6 @@ namespace Telerik.WinControls
             }
         }
 
-        public bool Enabled
-        {
-            get { return enabled; }
-            set
-            {
-                enabled = value;
-                if (host != null) host.Enabled = value;
-            }
-        }
-
         /// <summary>The WinForms control showing this item, made on first use.</summary>
         public Control Host
         {
@@ -65,7 +52,6 @@ namespace Telerik.WinControls
                     host = CreateHost();
                     host.Text = text;
                     host.Visible = visibility == ElementVisibility.Visible;
-                    host.Enabled = enabled;
                     host.Click += (s, e) => OnClick(e);
                 }
                 return host;

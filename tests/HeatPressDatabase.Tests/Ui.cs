@@ -4,6 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The forms share one database and one message loop: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace HeatPressDatabase.Tests
 {
     /// <summary>
@@ -14,9 +17,20 @@ namespace HeatPressDatabase.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        /// <summary>A field of the target's class or of a class it derives from.</summary>
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Any);
+                if (field != null) return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        public static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, Any).SetValue(target, value);
         }
 
         public static object Call(object target, string method, params object[] args)
@@ -27,7 +41,9 @@ namespace HeatPressDatabase.Tests
             }
             catch (TargetInvocationException ex)
             {
-                throw ex.InnerException;
+                // Rethrown with the handler's own stack trace.
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
             }
         }
 
@@ -46,9 +62,10 @@ namespace HeatPressDatabase.Tests
 
         /// <summary>
         /// Answers the next modal window that opens (a message box or a dialog): the handler gets
-        /// the window, may fill it in, and returns the result it closes with.
+        /// the window, may fill it in, and returns the result it closes with. Disposing the returned
+        /// timer withdraws the answer when no window came (so it cannot answer a later test's).
         /// </summary>
-        public static void Answer(Func<Form, DialogResult> answer)
+        public static Timer Answer(Func<Form, DialogResult> answer)
         {
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Timer timer = new Timer { Interval = 50 };
@@ -60,11 +77,12 @@ namespace HeatPressDatabase.Tests
                 dialog.DialogResult = answer(dialog);
             };
             timer.Start();
+            return timer;
         }
 
-        public static void Answer(DialogResult result)
+        public static Timer Answer(DialogResult result)
         {
-            Answer(f => result);
+            return Answer(f => result);
         }
     }
 }

@@ -1,0 +1,246 @@
+using System;
+using System.Data.Entity.Core.Objects;
+using System.Linq;
+using System.Windows.Forms;
+using HeatPressDatabase.Models;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace HeatPressDatabase.Tests
+{
+    /// <summary>
+    /// The HeatPress database: the lookup-list windows through their own handlers, and the rules of
+    /// the schema's functions through the context's methods. Every test makes its own rows.
+    /// </summary>
+    public class HeatPressTests
+    {
+        static int NewDesign(HeatPressEntities db)
+        {
+            return db.newCreateDesignID("H", new ObjectParameter("itemid", 0)).Last().Value;
+        }
+
+        static int NewOrder(HeatPressEntities db, int itemID, int ordered, DateTime date)
+        {
+            int[] before = db.OrderList(itemID).Select(o => o.OrderID).ToArray();
+            db.OrderCreate(itemID, ordered, 2, "test", date);
+            return db.OrderList(itemID).Select(o => o.OrderID).Except(before).Single();
+        }
+
+        /// <summary>Types a value into the grid's new-row line, as the user adds a row.</summary>
+        static void TypeInNewRow(RadGridView grid, string column, object value)
+        {
+            Assert.True(Ui.PumpUntil(() => Ui.Field<int>(grid, "newRowIndex") >= 0));
+            int rows = grid.Rows.Count;
+            DataGridView view = Ui.Field<DataGridView>(grid, "view");
+            view[grid.Columns[column].Index, Ui.Field<int>(grid, "newRowIndex")].Value = value;
+            Assert.True(Ui.PumpUntil(() => grid.Rows.Count > rows));
+        }
+
+        static string Unique(string text)
+        {
+            return text + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        #region Lookup windows
+
+        static int[] Listed(HeatPressEntities db, SelectionType type)
+        {
+            switch (type)
+            {
+                case SelectionType.Color: return db.ColorList().Select(r => r.ColorID).ToArray();
+                case SelectionType.Formula: return db.FormulaList().Select(r => r.FormulaID).ToArray();
+                case SelectionType.Location: return db.LocationList().Select(r => r.LocationID).ToArray();
+                default: return db.StoreTypeList().Select(r => r.StoreTypeID).ToArray();
+            }
+        }
+
+        [Theory]
+        [InlineData(SelectionType.Color)]
+        [InlineData(SelectionType.Formula)]
+        [InlineData(SelectionType.Location)]
+        [InlineData(SelectionType.StoreType)]
+        public void LookupListAddsARowAtOnceAndSavesItsHidingOnClose(SelectionType type)
+        {
+            string name = Unique("Test");
+            int id;
+            using (FormSingleSelection form = new FormSingleSelection(type, 1))
+            {
+                form.Show();
+                RadGridView grid = Ui.Field<RadGridView>(form, "grid");
+                Assert.Equal("None", grid.CurrentRow.Cells[1].Value);
+
+                TypeInNewRow(grid, grid.Columns[1].Name, name);
+                Assert.Equal(name, grid.CurrentRow.Cells[1].Value);
+                id = form.ID;
+                using (HeatPressEntities db = new HeatPressEntities()) Assert.Contains(id, Listed(db, type));
+
+                grid.CurrentRow.Cells["IsDeleted"].Value = true;
+                GridViewCustomFilteringEventArgs filter = new GridViewCustomFilteringEventArgs(grid.CurrentRow);
+                Ui.Call(form, "FormSingleSelection_CustomFiltering", grid, filter);
+                Assert.False(filter.Visible);
+                form.Close();
+            }
+            using (HeatPressEntities db = new HeatPressEntities()) Assert.DoesNotContain(id, Listed(db, type));
+        }
+
+        [Fact]
+        public void CodeListGroupsByMachineAndSavesAddedEditedAndHiddenCodes()
+        {
+            string machine = Unique("Press");
+            int id;
+            using (CodeList form = new CodeList(1))
+            {
+                form.Show();
+                RadGridView grid = Ui.Field<RadGridView>(form, "grid");
+                TypeInNewRow(grid, "Description", "Polyester");
+                id = form.ID;
+                Assert.Equal("Polyester", grid.CurrentRow.Cells["Description"].Value);
+                grid.CurrentRow.Cells["Code1"].Value = (short)42;
+                grid.CurrentRow.Cells["Machine"].Value = machine;
+                grid.CurrentRow.Cells["Temp"].Value = 320;
+                form.Close();
+            }
+            using (HeatPressEntities db = new HeatPressEntities())
+                Assert.Equal(320, db.CodeList().Single(c => c.CodeID == id).Temp);
+
+            using (CodeList form = new CodeList(id))
+            {
+                form.Show();
+                RadGridView grid = Ui.Field<RadGridView>(form, "grid");
+                GridViewGroupRowInfo group = grid.Groups.Single(g => g.ChildRows.Any(r => (int)r.Cells["CodeID"].Value == id));
+                Assert.True(group.IsExpanded);
+                Assert.All(group.ChildRows, r => Assert.Equal(machine, r.Cells["Machine"].Value));
+
+                group.ChildRows.Single().Cells["IsDeleted"].Value = true;
+                form.Close();
+            }
+            using (HeatPressEntities db = new HeatPressEntities())
+            {
+                Assert.DoesNotContain(db.CodeList(), c => c.CodeID == id);
+                Assert.Equal((short)42, db.Codes.Find(id).Code1);
+            }
+        }
+
+        [Fact]
+        public void PlacementsAddedWithElementsThatFollowTheChosenPlacement()
+        {
+            string name = Unique("Sleeve");
+            using (FormPlacement form = new FormPlacement(1))
+            {
+                form.Show();
+                TypeInNewRow(Ui.Field<RadGridView>(form, "grid"), "Name", name);
+                form.Close();
+            }
+            int placementID;
+            using (HeatPressEntities db = new HeatPressEntities()) placementID = db.Placements.Single(p => p.Name == name).PlacementID;
+
+            using (FormPlacement form = new FormPlacement(placementID))
+            {
+                form.Show();
+                RadGridView grid = Ui.Field<RadGridView>(form, "grid");
+                RadGridView elements = Ui.Field<RadGridView>(form, "radGridView2");
+                Assert.Equal(placementID, elements.Columns["PlacementID"].FilterDescriptor.Value);
+
+                TypeInNewRow(elements, "A", "Left");
+                Assert.Equal(placementID, elements.Rows.Last().Cells["PlacementID"].Value);
+
+                grid.Rows.Single(r => (int)r.Cells["PlacementID"].Value == 1).IsCurrent = true;
+                Assert.Equal(1, elements.Columns["PlacementID"].FilterDescriptor.Value);
+                Assert.Equal(1, form.ID);
+                form.Close();
+            }
+            using (HeatPressEntities db = new HeatPressEntities())
+                Assert.Equal(new[] { "Left" }, db.PlacementElement(placementID).Select(e => e.A).ToArray());
+        }
+
+        #endregion
+
+        #region Rules of the functions
+
+        [Fact]
+        public void OnHandIsReceivedLessUsedAndOnOrderIsOrderedLessReceived()
+        {
+            using (HeatPressEntities db = new HeatPressEntities())
+            {
+                int item = NewDesign(db);
+                int order = NewOrder(db, item, 10, DateTime.Now);
+                db.OrderUpdateQty(order, 0, 8, 0, 0, "INV-1");      // receiving: 8 of 10 came in
+                db.newOrderUpdateQty(order, 0, 0, 0, 3, "", item);  // usage: 3 pressed
+
+                newItemListAll_Result row = db.newItemListAll("H").Single(r => r.ItemID == item);
+                Assert.Equal(new int?[] { 10, 8, 3, 2, 5, 3 },
+                    new[] { row.QtyOrdered, row.QtyReceived, row.QtyUsed, row.QtyOnOrder, row.QtyOnHand, row.AnnualUsage });
+                Assert.Equal(5, db.OrdersListUsable(item).Single().QtyAvailable);
+
+                // Adjust left: 1 is left, so 4 more count as used this year.
+                db.OrderUpdateQty(order, 0, 0, 1, 1, "");
+                row = db.newItemListAll("H").Single(r => r.ItemID == item);
+                Assert.Equal(new int?[] { 1, 7 }, new[] { row.QtyOnHand, row.AnnualUsage });
+                Assert.Equal("INV-1", db.OrderListOpen("H").Single(o => o.OrderID == order).InvoiceNumber);
+            }
+        }
+
+        [Fact]
+        public void ExpiredListShowsOrdersAYearOldWithTransfersLeftUntilInvalidated()
+        {
+            using (HeatPressEntities db = new HeatPressEntities())
+            {
+                int item = NewDesign(db);
+                DateTime placed = DateTime.Now.AddMonths(-13);
+                int left = NewOrder(db, item, 4, placed);
+                int usedUp = NewOrder(db, item, 4, placed);
+                int recent = NewOrder(db, item, 4, DateTime.Now.AddMonths(-11));
+                foreach (int order in new[] { left, usedUp, recent }) db.OrderUpdateQty(order, 0, 4, 0, 0, "");
+                db.newOrderUpdateQty(usedUp, 0, 0, 0, 4, "", item);
+
+                OrderGetExpired_Result expired = db.OrderGetExpired().Single(o => o.ItemID == item);
+                Assert.Equal(left, expired.OrderID);
+                Assert.Equal(false, expired.Invalidate);
+                Assert.Equal(placed.AddYears(1).Date, expired.ExpireDate.Value.Date);
+
+                db.OrderInvalidateExpired(left);
+                Assert.DoesNotContain(db.OrderGetExpired(), o => o.ItemID == item);
+                // An invalidated order no longer counts on hand.
+                Assert.Equal(new int?[] { recent }, db.OrdersListUsable(item).Select(o => (int?)o.OrderID).ToArray());
+                Assert.Equal(4, db.newItemListAll("H").Single(r => r.ItemID == item).QtyOnHand);
+            }
+        }
+
+        [Fact]
+        public void NewVariantIsNumberedAfterTheDesignsLastAndReturnsItsID()
+        {
+            using (HeatPressEntities db = new HeatPressEntities())
+            {
+                int first = NewDesign(db);
+                ItemSelect_Result design = db.ItemSelect(first).Single();
+                int designID = db.newItemListAll("H").Single(r => r.ItemID == first).DesignID;
+
+                ObjectParameter output = new ObjectParameter("ItemID", 0);
+                int variant = db.newItemCreateRow(designID, output).Single().Value;
+
+                Assert.Equal(variant, (int)output.Value);
+                ItemSelect_Result created = db.ItemSelect(variant).Single();
+                Assert.Equal(design.DesignNumber, created.DesignNumber);
+                Assert.Equal("H" + design.DesignNumber + "-2", created.DesignNo);
+            }
+        }
+
+        [Fact]
+        public void ChangingAnItemMovesLastUpdateSoEveryCopyReloads()
+        {
+            using (HeatPressEntities db = new HeatPressEntities())
+            {
+                int item = NewDesign(db);
+                DateTime before = db.GetSettings().Single().LastUpdate;
+                System.Threading.Thread.Sleep(10);
+
+                db.ItemDeleteRow(item);
+
+                Assert.True(db.GetSettings().Single().LastUpdate > before);
+                Assert.DoesNotContain(db.newItemListAll("H"), r => r.ItemID == item);
+            }
+        }
+
+        #endregion
+    }
+}
