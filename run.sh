@@ -27,9 +27,12 @@ psql_pg "-tAc \"select 1 from pg_roles where rolname='heatpress'\"" | grep -q 1 
   || psql_pg "-c \"create role heatpress login password 'heatpress'\""
 psql_pg "-tAc \"select 1 from pg_database where datname='heatpress'\"" | grep -q 1 \
   || psql_pg "-c \"create database heatpress owner heatpress\""
-for sql in 001_HeatPressDatabase/src/Database/Sollatra.sql 001_HeatPressDatabase/src/Database/HeatPress.sql; do
-  [ -f "$sql" ] && PGPASSWORD=heatpress psql -q -v ON_ERROR_STOP=1 -h localhost -U heatpress -d heatpress -f "$sql" >/dev/null
-done
+# The tests start from a fresh schema; the program keeps its data once the schema is there.
+export PGPASSWORD=heatpress
+pg_app() { psql -q -v ON_ERROR_STOP=1 -h localhost -U heatpress -d heatpress "$@"; }
+if [ "$mode" != start ] || ! pg_app -tAc "select 1 from pg_namespace where nspname='heatpress'" | grep -q 1; then
+  pg_app -f 001_HeatPressDatabase/src/Database/Sollatra.sql -f 001_HeatPressDatabase/src/Database/HeatPress.sql >/dev/null
+fi
 
 dotnet build HeatPressDatabase.slnx -c Release -nologo -v quiet
 

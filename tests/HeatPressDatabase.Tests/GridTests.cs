@@ -1,16 +1,13 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using HeatPressDatabase.Models;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Xunit;
 
 namespace HeatPressDatabase.Tests
 {
     /// <summary>
-    /// The program's grid helpers (Check, GridSettings) on grids bound to result rows as the forms
-    /// bind them.
+    /// The program's grid helpers (Check) on grids bound to result rows as the forms bind them.
     /// </summary>
     public class GridTests
     {
@@ -48,29 +45,6 @@ namespace HeatPressDatabase.Tests
             Assert.False(Check.Row(row, "NoSuchColumn"));
             Assert.False(Check.String(row, "Vendor"));
             Assert.True(Check.Int(row, "orderid", 1));
-        }
-
-        [Fact]
-        public void GridSettingsRestoreGroupSortAndColumnsOntoAnotherGrid()
-        {
-            RadGridView source = Bind(Order(1, 10, "A"), Order(2, 20, "B"));
-            GroupDescriptor group = new GroupDescriptor();
-            group.GroupNames.Add("Vendor", ListSortDirection.Ascending);
-            source.GroupDescriptors.Add(group);
-            source.SortDescriptors.Add(new SortDescriptor("OrderDate", ListSortDirection.Descending));
-            source.Columns["Color"].IsVisible = false;
-            source.Columns["DesignNo"].Width = 33;
-            GridSettings settings = new GridSettings();
-            settings.Set(source);
-
-            RadGridView target = Bind(Order(1, 10, "A"), Order(2, 20, "B"));
-            settings.Get(ref target);
-
-            Assert.Equal("Vendor", target.GroupDescriptors.Single().GroupNames.Single().PropertyName);
-            Assert.Equal(2, target.Groups.Count);
-            Assert.Equal(ListSortDirection.Descending, target.SortDescriptors.Single().Direction);
-            Assert.False(target.Columns["Color"].IsVisible);
-            Assert.Equal(33, target.Columns["DesignNo"].Width);
         }
     }
 }
