@@ -574,6 +574,7 @@ namespace HeatPressDatabase
             // 
             // cboVendor
             // 
+            this.cboVendor.DisplayMember = "CompanyName";
             this.cboVendor.EditorControl.MasterTemplate.ViewDefinition = tableViewDefinition6;
             this.cboVendor.Location = new System.Drawing.Point(80, 42);
             this.cboVendor.Name = "cboVendor";

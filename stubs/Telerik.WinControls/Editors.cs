@@ -61,14 +61,32 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// A NumericUpDown whose Value is clamped into Minimum..Maximum instead of throwing;
-    /// NullableValue reads and writes Value.
+    /// NullableValue reads and writes Value. A number typed into the box becomes the value when
+    /// the user leaves the box or the value is read (Mono's NumericUpDown keeps the old one).
     /// </summary>
     public class RadSpinEditor : NumericUpDown
     {
         public new decimal Value
         {
-            get { return base.Value; }
+            get
+            {
+                ValidateEditText();
+                return base.Value;
+            }
             set { base.Value = Math.Min(Maximum, Math.Max(Minimum, value)); }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            ValidateEditText();
+            base.OnLeave(e);
+        }
+
+        /// <summary>Shows the new value before the handlers read it (Mono shows it only afterwards).</summary>
+        protected override void OnValueChanged(EventArgs e)
+        {
+            UpdateEditText();
+            base.OnValueChanged(e);
         }
 
         public decimal? NullableValue

@@ -169,10 +169,15 @@ namespace Telerik.WinControls.UI
             return new RadioButton { AutoSize = true, AutoCheck = false, Checked = checkState == CheckState.Checked };
         }
 
+        /// <summary>
+        /// A click checks the radio. Mono's RadioButton flips its own dot on a click even with
+        /// AutoCheck off, so the dot is set again from the state.
+        /// </summary>
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
             CheckState = CheckState.Checked;
+            ((RadioButton)Host).Checked = checkState == CheckState.Checked;
         }
     }
 }

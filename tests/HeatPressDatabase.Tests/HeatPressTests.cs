@@ -26,16 +26,6 @@ namespace HeatPressDatabase.Tests
             return db.OrderList(itemID).Select(o => o.OrderID).Except(before).Single();
         }
 
-        /// <summary>Types a value into the grid's new-row line, as the user adds a row.</summary>
-        static void TypeInNewRow(RadGridView grid, string column, object value)
-        {
-            Assert.True(Ui.PumpUntil(() => Ui.Field<int>(grid, "newRowIndex") >= 0));
-            int rows = grid.Rows.Count;
-            DataGridView view = Ui.Field<DataGridView>(grid, "view");
-            view[grid.Columns[column].Index, Ui.Field<int>(grid, "newRowIndex")].Value = value;
-            Assert.True(Ui.PumpUntil(() => grid.Rows.Count > rows));
-        }
-
         static string Unique(string text)
         {
             return text + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -69,7 +59,7 @@ namespace HeatPressDatabase.Tests
                 RadGridView grid = Ui.Field<RadGridView>(form, "grid");
                 Assert.Equal("None", grid.CurrentRow.Cells[1].Value);
 
-                TypeInNewRow(grid, grid.Columns[1].Name, name);
+                Ui.TypeNewRow(grid, (grid.Columns[1].Name, name));
                 Assert.Equal(name, grid.CurrentRow.Cells[1].Value);
                 id = form.ID;
                 using (HeatPressEntities db = new HeatPressEntities()) Assert.Contains(id, Listed(db, type));
@@ -92,16 +82,19 @@ namespace HeatPressDatabase.Tests
             {
                 form.Show();
                 RadGridView grid = Ui.Field<RadGridView>(form, "grid");
-                TypeInNewRow(grid, "Description", "Polyester");
+                Ui.TypeNewRow(grid, ("Code1", "42"), ("Description", "Polyester"), ("Temp", "320"), ("Timer1", "15"), ("Machine", machine));
                 id = form.ID;
+                using (HeatPressEntities db = new HeatPressEntities())
+                {
+                    Code typed = db.Codes.Find(id);
+                    Assert.Equal(((short?)42, "Polyester", (int?)320, (int?)15, machine), (typed.Code1, typed.Description, typed.Temp, typed.Timer1, typed.Machine));
+                }
                 Assert.Equal("Polyester", grid.CurrentRow.Cells["Description"].Value);
-                grid.CurrentRow.Cells["Code1"].Value = (short)42;
-                grid.CurrentRow.Cells["Machine"].Value = machine;
-                grid.CurrentRow.Cells["Temp"].Value = 320;
+                grid.CurrentRow.Cells["Temp"].Value = 330;
                 form.Close();
             }
             using (HeatPressEntities db = new HeatPressEntities())
-                Assert.Equal(320, db.CodeList().Single(c => c.CodeID == id).Temp);
+                Assert.Equal(330, db.CodeList().Single(c => c.CodeID == id).Temp);
 
             using (CodeList form = new CodeList(id))
             {
@@ -128,7 +121,7 @@ namespace HeatPressDatabase.Tests
             using (FormPlacement form = new FormPlacement(1))
             {
                 form.Show();
-                TypeInNewRow(Ui.Field<RadGridView>(form, "grid"), "Name", name);
+                Ui.TypeNewRow(Ui.Field<RadGridView>(form, "grid"), ("Name", name));
                 form.Close();
             }
             int placementID;
@@ -141,7 +134,7 @@ namespace HeatPressDatabase.Tests
                 RadGridView elements = Ui.Field<RadGridView>(form, "radGridView2");
                 Assert.Equal(placementID, elements.Columns["PlacementID"].FilterDescriptor.Value);
 
-                TypeInNewRow(elements, "A", "Left");
+                Ui.TypeNewRow(elements, ("A", "3"), ("B", "Logo"));
                 Assert.Equal(placementID, elements.Rows.Last().Cells["PlacementID"].Value);
 
                 grid.Rows.Single(r => (int)r.Cells["PlacementID"].Value == 1).IsCurrent = true;
@@ -150,7 +143,7 @@ namespace HeatPressDatabase.Tests
                 form.Close();
             }
             using (HeatPressEntities db = new HeatPressEntities())
-                Assert.Equal(new[] { "Left" }, db.PlacementElement(placementID).Select(e => e.A).ToArray());
+                Assert.Equal(new[] { ("3", "Logo") }, db.PlacementElement(placementID).Select(e => (e.A, e.B)).ToArray());
         }
 
         #endregion

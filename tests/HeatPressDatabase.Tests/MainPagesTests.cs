@@ -121,7 +121,8 @@ namespace HeatPressDatabase.Tests
                     {
                         Assert.IsType<FormOrderReceived>(f);
                         Assert.Equal("4", Ui.Field<RadTextBox>(f, "txtQtyOnOrder").Text);
-                        Ui.Field<RadSpinEditor>(f, "spnQtyReceived").Value = 5;
+                        // Typed into the box, as the user enters the count.
+                        Ui.Field<RadSpinEditor>(f, "spnQtyReceived").Text = "5";
                         Ui.Field<RadTextBox>(f, "txtInvoiceNumber").Text = "INV-R" + data.SignOffOrderID;
                         // The box starts clear with the sheet asked for: ticked and cleared again.
                         Ui.Field<RadCheckBox>(f, "radCheckBox1").CheckState = CheckState.Checked;

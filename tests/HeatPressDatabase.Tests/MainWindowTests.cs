@@ -108,6 +108,18 @@ namespace HeatPressDatabase.Tests
             });
         }
 
+        /// <summary>Clicks a ribbon radio button's control.</summary>
+        static void Click(Main_HeatPressInventory main, string radio)
+        {
+            Ui.Call(Ui.Field<RadRadioButtonElement>(main, radio).Host, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Whether the radio button's control shows it checked.</summary>
+        static bool Shown(Main_HeatPressInventory main, string radio)
+        {
+            return ((RadioButton)Ui.Field<RadRadioButtonElement>(main, radio).Host).Checked;
+        }
+
         [Fact]
         public void InventoryShowsTheProductTypeOnHandOrAllItems()
         {
@@ -119,14 +131,18 @@ namespace HeatPressDatabase.Tests
             MainWindow.With(InventoryLoaded, main =>
             {
                 RadGridView grid = Grid(main, "gridInventory");
-                Ui.Field<RadRadioButtonElement>(main, "RadApplique").CheckState = CheckState.Checked;
+                // Clicked as the user does, and clicked once more while the list loads.
+                Click(main, "RadApplique");
+                Click(main, "RadApplique");
+                Assert.Equal((true, false), (Shown(main, "RadApplique"), Shown(main, "RadHeatpress")));
                 Assert.True(Ui.PumpUntil(() => grid.Rows.Count > 0 && grid.Rows.All(r => ((string)r.Cells["DesignNo"].Value).StartsWith("A"))));
                 MainWindow.Settle(main);
                 // A design with nothing on hand or on order is listed only with all items.
                 Assert.Null(MainWindow.Row(grid, "ItemID", applique));
                 Assert.Equal("A", Combo(main, "cboDesign").EditorControl.Rows.Select(r => ((string)r.Cells["DesignNo"].Value).Substring(0, 1)).Distinct().Single());
 
-                Ui.Field<RadRadioButtonElement>(main, "radMainAllItems").CheckState = CheckState.Checked;
+                Click(main, "radMainAllItems");
+                Assert.Equal((true, false), (Shown(main, "radMainAllItems"), Shown(main, "radMainOnHand")));
                 Assert.True(Ui.PumpUntil(() => MainWindow.Row(grid, "ItemID", applique) != null));
             });
         }
@@ -223,6 +239,7 @@ namespace HeatPressDatabase.Tests
             {
                 Combo(main, "cboDesign").SelectedValue = data.ItemID;
                 Assert.Equal(2, Combo(main, "cboVendor").SelectedValue);
+                Assert.Equal("(None)", Combo(main, "cboVendor").Text);
                 Assert.Equal(data.DesignNo, Ui.Field<RadLabel>(main, "lblOrderingDesignID").Text);
 
                 string message = null;
@@ -233,7 +250,8 @@ namespace HeatPressDatabase.Tests
                 Assert.Equal("Missing quantity", message);
                 Assert.Equal("Select a POSITIVE quantity to order", Status(main));
 
-                Ui.Field<RadSpinEditor>(main, "spnOrdered").Value = 7;
+                // Typed into the box, as the user enters the quantity.
+                Ui.Field<RadSpinEditor>(main, "spnOrdered").Text = "7";
                 Ui.Call(main, "btnOrder_Click", null, EventArgs.Empty);
                 Assert.Equal("Design Ordered", Status(main));
                 using (HeatPressEntities db = new HeatPressEntities())

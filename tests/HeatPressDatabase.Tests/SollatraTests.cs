@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -51,22 +50,13 @@ namespace HeatPressDatabase.Tests
             return grid.ChildRows.Select(r => (string)r.Cells["CompanyName"].Value).Where(n => n != null && n.EndsWith(tag)).ToList();
         }
 
-        /// <summary>Adds an item to the grid's list as the new-row line does, then runs the form's UserAddedRow handler.</summary>
-        static void UserAdds(object form, string handler, object item)
-        {
-            RadGridView grid = Ui.Field<RadGridView>(form, "grid");
-            ((IList)grid.DataSource).Add(item);
-            GridViewRowInfo row = grid.Rows.Single(r => r.DataBoundItem == item);
-            Ui.Call(form, handler, grid, new GridViewRowEventArgs(row));
-        }
-
         static List<object> Values(RadMultiColumnComboBox combo, string column)
         {
             return combo.EditorControl.Rows.Select(r => r.Cells[column].Value).ToList();
         }
 
         [Fact]
-        public void NewCustomerListsCurrentCustomersSortedByCompany()
+        public void NewCustomerListsCurrentCustomersSortedByCompanyAndSavesATypedRow()
         {
             AddCustomer("B customer " + tag, false, false);
             AddCustomer("A customer " + tag, false, false);
@@ -80,13 +70,29 @@ namespace HeatPressDatabase.Tests
                 Assert.Equal(new[] { "A customer " + tag, "B customer " + tag }, Shown(grid));
                 Assert.False(grid.Columns["CustomerID"].IsVisible);
                 Assert.Equal(0, form.ID);
+
+                // A row begun and dropped with Escape adds nothing, not even on Enter after.
+                Ui.TypeOnNewRow(grid, ("LastName", "Dropped " + tag), ("FirstName", "Jo"));
+                Ui.Press(grid, Keys.Escape);
+                Ui.Press(grid, Keys.Enter);
+                Ui.PumpUntil(() => false, 500);
+                Assert.DoesNotContain(grid.Rows, r => Equals(r.Cells["LastName"].Value, "Dropped " + tag));
+
+                Ui.TypeNewRow(grid, ("LastName", "Smith"), ("FirstName", "Jo"), ("CompanyName", "C typed " + tag));
+                Assert.Equal(new[] { "A customer " + tag, "B customer " + tag, "C typed " + tag }, Shown(grid));
+            }
+            using (SOLLATRAEntities db = new SOLLATRAEntities())
+            {
+                string company = "C typed " + tag;
+                Customer saved = db.Customers.Single(c => c.CompanyName == company);
+                Assert.Equal(("Smith", "Jo", false, false), (saved.LastName, saved.FirstName, saved.IsVendor, saved.IsDeleted));
             }
         }
 
         [Fact]
         public void NewVendorRowIsSavedAtOnceAndChosenInTheItemVendorCombo()
         {
-            Customer added = new Customer { CompanyName = "New vendor " + tag };
+            Customer added = null;
             int preselected = 0;
             string status = null;
             Exception failure = null;
@@ -102,7 +108,8 @@ namespace HeatPressDatabase.Tests
                     {
                         RadGridView grid = Ui.Field<RadGridView>(f, "grid");
                         preselected = ((Customer)grid.CurrentRow.DataBoundItem).CustomerID;
-                        UserAdds(f, "grid_UserAddedRow", added);
+                        Ui.TypeNewRow(grid, ("CompanyName", "New vendor " + tag));
+                        added = (Customer)grid.CurrentRow.DataBoundItem;
                         status = Ui.Field<RadLabelElement>(f, "lblStatus").Text;
                         grid.CurrentRow.Cells["Phone1"].Value = "555-0100";
                     }
@@ -124,6 +131,7 @@ namespace HeatPressDatabase.Tests
             using (SOLLATRAEntities db = new SOLLATRAEntities())
             {
                 Customer saved = db.Customers.Find(added.CustomerID);
+                Assert.Equal("New vendor " + tag, saved.CompanyName);
                 Assert.True(saved.IsVendor);
                 Assert.False(saved.IsDeleted);
                 Assert.Equal("555-0100", saved.Phone1);
@@ -154,7 +162,7 @@ namespace HeatPressDatabase.Tests
         [Fact]
         public void GarmentListAddsARowAndSavesEditsOnClose()
         {
-            Garment added = new Garment { Garment1 = "Tee " + tag };
+            int added;
             using (FormSingleSelection form = new FormSingleSelection(SelectionType.Garment, 1))
             {
                 form.Show();
@@ -162,10 +170,11 @@ namespace HeatPressDatabase.Tests
                 Assert.Equal("None", grid.CurrentRow.Cells["Garment1"].Value);
                 Assert.Equal(1, form.ID);
 
-                UserAdds(form, "FormSingleSelection_UserAddedRow", added);
+                Ui.TypeNewRow(grid, ("Garment1", "Tee " + tag));
 
-                Assert.True(added.GarmentID > 1);
-                Assert.Equal(added.GarmentID, form.ID);
+                added = form.ID;
+                Assert.True(added > 1);
+                Assert.Equal("Tee " + tag, grid.CurrentRow.Cells["Garment1"].Value);
 
                 grid.CurrentRow.Cells["Garment1"].Value = "Hoodie " + tag;
                 grid.CurrentRow.Cells["IsDeleted"].Value = true;
@@ -174,8 +183,8 @@ namespace HeatPressDatabase.Tests
 
             using (SOLLATRAEntities db = new SOLLATRAEntities())
             {
-                Assert.Contains(db.Garments_Get(true), g => g.GarmentID == added.GarmentID && g.Garment == "Hoodie " + tag);
-                Assert.DoesNotContain(db.ListCurrentGarments(), g => g.GarmentID == added.GarmentID);
+                Assert.Contains(db.Garments_Get(true), g => g.GarmentID == added && g.Garment == "Hoodie " + tag);
+                Assert.DoesNotContain(db.ListCurrentGarments(), g => g.GarmentID == added);
             }
         }
 

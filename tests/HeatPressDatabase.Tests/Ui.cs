@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
 
 // The forms share one database and one message loop: tests run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -58,6 +60,38 @@ namespace HeatPressDatabase.Tests
                 System.Threading.Thread.Sleep(10);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Types on the grid's new-row line as the user does: clicks the first cell named, types
+        /// each cell's text, Tab moving on to the next cell named.
+        /// </summary>
+        public static void TypeOnNewRow(RadGridView grid, params (string Column, string Text)[] cells)
+        {
+            Assert.True(PumpUntil(() => Field<int>(grid, "newRowIndex") >= 0));
+            DataGridView view = Field<DataGridView>(grid, "view");
+            view.CurrentCell = view[grid.Columns[cells[0].Column].Index, Field<int>(grid, "newRowIndex")];
+            foreach (var (column, text) in cells)
+            {
+                while (view.CurrentCell.ColumnIndex != grid.Columns[column].Index) Press(grid, Keys.Tab);
+                Assert.True(view.BeginEdit(true));
+                view.EditingControl.Text = text;
+            }
+        }
+
+        /// <summary>Types a row on the new-row line and commits it with Enter.</summary>
+        public static void TypeNewRow(RadGridView grid, params (string Column, string Text)[] cells)
+        {
+            int rows = grid.Rows.Count;
+            TypeOnNewRow(grid, cells);
+            Press(grid, Keys.Enter);
+            Assert.True(PumpUntil(() => grid.Rows.Count > rows));
+        }
+
+        /// <summary>A key pressed in the grid.</summary>
+        public static void Press(RadGridView grid, Keys key)
+        {
+            Call(Field<DataGridView>(grid, "view"), "ProcessDialogKey", key);
         }
 
         /// <summary>
