@@ -943,20 +943,23 @@ namespace Telerik.WinControls.UI
 
         /// <summary>
         /// Enter on the new-row line commits it; Escape there drops what was typed, after the
-        /// DataGridView (process) has cancelled its cell edit. Other keys go to the DataGridView.
+        /// DataGridView (process) has cancelled its cell edit. Other keys, and Escape elsewhere,
+        /// go to the DataGridView.
         /// </summary>
         private bool ProcessNewRowKey(Keys keys, Func<bool> process)
         {
-            if ((keys != Keys.Enter && keys != Keys.Escape) || newRowIndex < 0 || view.CurrentCell == null || view.CurrentCell.RowIndex != newRowIndex) return process();
-            if (keys == Keys.Enter)
+            bool onNewRow = newRowIndex >= 0 && view.CurrentCell != null && view.CurrentCell.RowIndex == newRowIndex;
+            if (keys == Keys.Enter && onNewRow)
             {
                 view.EndEdit();
                 BeginInvoke(new Action(CommitNewRow));
                 return true;
             }
-            process();
+            if (keys != Keys.Escape) return process();
+            bool handled = process();
             // Mono leaves the focus on the hidden editing box after a cancelled edit: the grid takes it back.
             view.Focus();
+            if (!onNewRow) return handled;
             newRowValues.Clear();
             syncing++;
             try
