@@ -1,7 +1,6 @@
 using System;
 using System.Data.Entity.Core.Objects;
 using System.Linq;
-using System.Windows.Forms;
 using HeatPressDatabase.Models;
 using Telerik.WinControls.UI;
 using Xunit;
