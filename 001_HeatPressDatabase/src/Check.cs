@@ -10,8 +10,10 @@ namespace HeatPressDatabase
         // Check if particular Row exists and not null in the RadGridView from which it was invoked
         public static bool Row(GridViewRowInfo row, string field)
         {
-            // The cell is looked up by column name. The row itself must be non-null.
-            if (row.Cells.Count > 0 && 
+            // The cell is looked up by column name. A null row, such as the current row of a grid
+            // whose data source was cleared, has no cells.
+            if (row != null &&
+                row.Cells.Count > 0 && 
                 row.Cells[field] != null && 
                 row.Cells[field].Value != null) return true;
             else return false;

@@ -22,6 +22,7 @@ namespace HeatPressDatabase
         {
             InitializeComponent();
             grid.EnableFiltering = true;
+            grid.EnableCustomFiltering = true;
             grid.MultiSelect = false;
             grid.SelectionMode = GridViewSelectionMode.FullRowSelect;
             this.ID = ID;
@@ -76,6 +77,8 @@ namespace HeatPressDatabase
                 grid.Columns["IsDeleted"].HeaderText = "Hide";
             }
 
+            // A rebind replaces the grouping instead of nesting another one on the same column.
+            grid.GroupDescriptors.Clear();
             GroupDescriptor gd = new GroupDescriptor();
             gd.GroupNames.Add("Machine", ListSortDirection.Ascending);
             grid.GroupDescriptors.Add(gd);

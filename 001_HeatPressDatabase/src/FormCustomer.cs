@@ -161,10 +161,11 @@ namespace HeatPressDatabase
 
         private void RadGridView1_CustomFiltering(object sender, GridViewCustomFilteringEventArgs e)
         {
-            bool showCustomer = isVendor;
+            bool showCustomer = false;
 
-            // A row with an empty IsDeleted cell keeps the starting visibility.
-            if (Check.Bool(e.Row, "IsVendor", false))
+            // Only rows of this form's kind that are not hidden are shown. A row with an empty
+            // IsDeleted cell keeps the starting visibility.
+            if (Check.Bool(e.Row, "IsVendor", isVendor))
             {
                 if (e.Row.Cells["IsDeleted"].Value == null)
                 {

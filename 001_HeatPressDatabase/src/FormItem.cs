@@ -322,8 +322,8 @@ namespace HeatPressDatabase
             radGridView.EnableSorting = false;
             radGridView.EnableGrouping = false;
             radGridView.MultiSelect = false;
-            // With SelectionMode set to None, no row can be chosen by the user.
-            radGridView.SelectionMode = GridViewSelectionMode.None;
+            // A clicked row is selected, so the quantity label button can print its order.
+            radGridView.SelectionMode = GridViewSelectionMode.FullRowSelect;
             // Columns are addressed by name. Any column renamed or removed in OrderList makes the
             // matching line fail.
             radGridView.Columns["OrderID"].Width = 75;
@@ -732,7 +732,7 @@ namespace HeatPressDatabase
                     RadMessageBox.Show(errorMessage, "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
                     pictDesign.Image = null;
                 }
-                pictBoxTop.Update();
+                pictDesign.Update();
             }
         }
         /// <summary>

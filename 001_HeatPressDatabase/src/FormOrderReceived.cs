@@ -36,7 +36,7 @@ namespace HeatPressDatabase
             txtInvoiceNumber.Text = invoice;
             txtQtyOnOrder.Text = qtyOnOrder.ToString(enUS);
             txtBatchQty.Text = batchQty.ToString(enUS);
-            PrintApproval = true;
+            PrintApproval = radCheckBox1.Checked;
         }
 
         private void FormOrderReceived_FormClosing(object sender, FormClosingEventArgs e)
@@ -81,7 +81,7 @@ namespace HeatPressDatabase
 
         private void ChkPrintLabel_CheckStateChanged(object sender, EventArgs e)
         {
-            // PrintApproval starts true and changes only when this box's state changes.
+            // PrintApproval starts as the box shows and follows each change of its state.
             PrintApproval = radCheckBox1.Checked;
         }
 

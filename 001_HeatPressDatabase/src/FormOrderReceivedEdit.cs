@@ -258,9 +258,9 @@ namespace HeatPressDatabase
         /// </summary>
         private void gridReceiving_CellValueChanged(object sender, GridViewCellEventArgs e)
         {
-            // The row comes from the selection, not from e, so at least one row must be selected
-            // when an edit commits, or indexing SelectedRows throws.
-            var rowActive = gridReceiving.SelectedRows[0];
+            // The row is the one whose cell was edited, whichever row is selected when the edit
+            // commits.
+            var rowActive = e.Row;
 
             //record information for the EF stored procedure
             var orderID = rowActive.Cells["OrderID"].Value == null ? 0 : (int)rowActive.Cells["OrderID"].Value;

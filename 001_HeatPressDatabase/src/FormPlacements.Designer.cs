@@ -63,6 +63,7 @@ namespace HeatPressDatabase
             // 
             // 
             // 
+            this.grid.MasterTemplate.EnableCustomFiltering = true;
             this.grid.MasterTemplate.EnableFiltering = true;
             this.grid.MasterTemplate.ShowRowHeaderColumn = false;
             this.grid.MasterTemplate.ViewDefinition = tableViewDefinition1;
@@ -71,7 +72,7 @@ namespace HeatPressDatabase
             this.grid.Size = new System.Drawing.Size(240, 436);
             this.grid.TabIndex = 11;
             this.grid.CurrentRowChanged += new Telerik.WinControls.UI.CurrentRowChangedEventHandler(this.radGridView1_CurrentRowChanged);
-            this.grid.UserAddedRow += new Telerik.WinControls.UI.GridViewRowEventHandler(this.FormPlacement_UserAddedRow);
+            this.grid.UserAddedRow += new Telerik.WinControls.UI.GridViewRowEventHandler(this.Customer_UserAddedRow);
             this.grid.CustomFiltering += new Telerik.WinControls.UI.GridViewCustomFilteringEventHandler(this.radGridView1_CustomFiltering);
             // 
             // radGridView2
@@ -82,6 +83,7 @@ namespace HeatPressDatabase
             // 
             // 
             // 
+            this.radGridView2.MasterTemplate.EnableCustomFiltering = true;
             this.radGridView2.MasterTemplate.EnableFiltering = true;
             this.radGridView2.MasterTemplate.EnableGrouping = false;
             this.radGridView2.MasterTemplate.EnableSorting = false;

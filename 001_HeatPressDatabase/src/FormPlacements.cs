@@ -233,7 +233,8 @@ namespace HeatPressDatabase
         }
 
         /// <summary>
-        /// Wired to both grids. A new row gets the current placement's ID in its PlacementID cell.
+        /// Wired to the element grid. A new element gets the current placement's ID in its
+        /// PlacementID cell.
         /// </summary>
         private void FormPlacement_UserAddedRow(object sender, GridViewRowEventArgs e)
         {

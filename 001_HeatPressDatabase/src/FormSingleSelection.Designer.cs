@@ -39,6 +39,7 @@ namespace HeatPressDatabase
             this.grid.MasterTemplate.AllowCellContextMenu = false;
             this.grid.MasterTemplate.AllowColumnChooser = false;
             this.grid.MasterTemplate.AllowColumnReorder = false;
+            this.grid.MasterTemplate.EnableCustomFiltering = true;
             this.grid.MasterTemplate.EnableFiltering = true;
             this.grid.MasterTemplate.EnableGrouping = false;
             this.grid.MasterTemplate.ShowRowHeaderColumn = false;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -155,22 +156,22 @@ namespace HeatPressDatabase
         }
         public static bool operator ==(GridSettings left, GridSettings right)
         {
-            // Gives false whenever either side is null, including when both are null.
-            if ((object)left == null || (object)right == null) return false;
+            // Two nulls are equal; a null and a non-null are not.
+            if ((object)left == null || (object)right == null) return (object)left == (object)right;
             else return left.Equals(right);
         }
         public static bool operator !=(GridSettings left, GridSettings right)
         {
-            // Also gives false when either side is null, so a null operand is neither equal nor
-            // unequal.
-            if ((object)left == null || (object)right == null) return false;
+            if ((object)left == null || (object)right == null) return (object)left != (object)right;
             else return !(left == right);
         }
         public bool Equals(GridSettings other)
         {
-            // Compares list references, not contents. Two separate captures are equal only if they
-            // share the same list instances.
-            if ((object)other != null && (this.group == other.group && this.sort == other.sort)) return true;
+            // Compares the group and sort entries in order. Two captures of the same layout are
+            // equal; lists that were never captured are equal only to each other.
+            if ((object)other != null
+                && (this.group == other.group || (this.group != null && other.group != null && this.group.SequenceEqual(other.group)))
+                && (this.sort == other.sort || (this.sort != null && other.sort != null && this.sort.SequenceEqual(other.sort)))) return true;
             else return false;
         }
     }
@@ -200,12 +201,12 @@ namespace HeatPressDatabase
         public override int GetHashCode() { return (Name == null ? 0 : Name.GetHashCode()) + Direction.GetHashCode() + (Format == null ? 0 : Format.GetHashCode()); }
         public static bool operator ==(CommonSortDescriptor left, CommonSortDescriptor right)
         {
-            if ((object)left == null || (object)right == null) return false;
+            if ((object)left == null || (object)right == null) return (object)left == (object)right;
             else return left.Equals(right);
         }
         public static bool operator !=(CommonSortDescriptor left, CommonSortDescriptor right)
         {
-            if ((object)left == null || (object)right == null) return false;
+            if ((object)left == null || (object)right == null) return (object)left != (object)right;
             else return !(left == right);
         }
         public bool Equals(CommonSortDescriptor other)

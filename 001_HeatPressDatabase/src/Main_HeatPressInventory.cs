@@ -37,6 +37,10 @@ namespace HeatPressDatabase
         #region Properties
 
         IxdaTro.Log log = new Log(Assembly.GetExecutingAssembly().GetName().Name, "HPDB");
+        /// <summary>
+        /// Used on the UI thread. A context is not thread-safe, so each loader thread and the
+        /// settings poll query through a context of their own.
+        /// </summary>
         readonly HeatPressEntities heatPressEntities;
         readonly SOLLATRAEntities sollaTraEntities;
         /// <summary>
@@ -188,7 +192,7 @@ namespace HeatPressDatabase
         }
         private void FetchExpiredGridOrder(RadGridView grid)
         {
-            AddExpiredGridOrder(heatPressEntities.OrderGetExpired(), grid);
+            AddExpiredGridOrder(new HeatPressEntities().OrderGetExpired(), grid);
         }
         /// <summary>
         /// Worker threads may not touch controls. When called off the UI thread this re-enters
@@ -297,13 +301,15 @@ namespace HeatPressDatabase
             string productType = GetProductType();
             try
             {
-                AddUsedDesigns(heatPressEntities.UsedItemList(productType), cbo);
+                AddUsedDesigns(new HeatPressEntities().UsedItemList(productType), cbo);
             }
-            catch
+            catch (Exception ex)
             {
-                // A failed load only marks the status label. isLoading stays at 4 until the next
-                // loader's wait times out and overrides it.
-                lblStatus.Text = "Err ";
+                // A failed load is logged, clears the busy marker and marks the status label on
+                // the UI thread.
+                log.Event($"{MethodBase.GetCurrentMethod().ReflectedType.Name} UsedItemList failed: {ex.Message}");
+                isLoading = 0;
+                this.BeginInvoke(new MethodInvoker(delegate { lblStatus.Text = "Err "; }));
             }
 
         }
@@ -628,8 +634,9 @@ namespace HeatPressDatabase
         #region Main Inventory Inventory 
 
         /// <summary>
-        /// Only applies display settings and rebuilds the context menu. Inventory rows come from
-        /// BindMainGridToEntity. Returns without doing anything while any load is in progress.
+        /// Applies display settings, rebuilds the context menu and reloads the inventory rows
+        /// through BindMainGridToEntity. Returns without doing anything while any load is in
+        /// progress.
         /// </summary>
         private void SetupMainGridLayout(RadGridView grid)
         {
@@ -645,6 +652,7 @@ namespace HeatPressDatabase
             // whichever one is current.
             SetupContextMenu();
 
+            BindMainGridToEntity(grid, GetProductType());
         }
         /// <summary>
         /// productType is the Tag of the checked product radio button (see GetProductType). The
@@ -686,14 +694,14 @@ namespace HeatPressDatabase
         }
         private void FetchMainGridItemListAll(RadGridView grid, string productType)
         {
-            ObjectResult<newItemListAll_Result> x = heatPressEntities.newItemListAll(productType);
+            ObjectResult<newItemListAll_Result> x = new HeatPressEntities().newItemListAll(productType);
             if (x != null)
                 AddMainGridItem(x, grid);
 
         }
         private void FetchMainGridItemList(RadGridView grid, string productType)
         {
-            ObjectResult<NewItemList_Result> x = heatPressEntities.NewItemList(productType);
+            ObjectResult<NewItemList_Result> x = new HeatPressEntities().NewItemList(productType);
             if (x != null)
                 AddMainGridItem(x, grid);
         }
@@ -722,11 +730,13 @@ namespace HeatPressDatabase
 
                 SetupMainGrid(grid);
 
-                // Indexes the rows directly, so the saved row number must be less than the new row
-                // count.
-                GridViewRowInfo r = grid.Rows[currentSelectedRowNumber];
-                r.IsSelected = true;
-                r.IsCurrent = true;
+                // The saved number is a position in Rows; a reload with fewer rows selects nothing.
+                if (currentSelectedRowNumber < grid.Rows.Count)
+                {
+                    GridViewRowInfo r = grid.Rows[currentSelectedRowNumber];
+                    r.IsSelected = true;
+                    r.IsCurrent = true;
+                }
                 grid.Refresh();
             }
         }
@@ -871,7 +881,7 @@ namespace HeatPressDatabase
             Int32 _itemID = (Int32)row.Cells["ItemID"].Value;
             // The stored position is reused by AddMainGridItem after every inventory reload, not
             // just this one.
-            currentSelectedRowNumber = row.ViewInfo.CurrentIndex;
+            currentSelectedRowNumber = row.Index;
             lblStatus.Text = "Opening selected: #" + _itemID.ToString();
 
             using (FormItem displayItem = new FormItem(_itemID, log))
@@ -1097,16 +1107,16 @@ namespace HeatPressDatabase
         private void FetchReceivingGridOrderListOpen(RadGridView grid, string productType)
         {
 
-            AddReceivingGridOrders(heatPressEntities.OrderListOpen(productType), grid);
+            AddReceivingGridOrders(new HeatPressEntities().OrderListOpen(productType), grid);
 
         }
         private void FetchReceivingGridOrderListAnnum(RadGridView grid, string productType)
         {
-            AddReceivingGridOrders(heatPressEntities.OrderListAnnum(productType), grid);
+            AddReceivingGridOrders(new HeatPressEntities().OrderListAnnum(productType), grid);
         }
         private void FetchReceivingGridOrderListAll(RadGridView grid, string productType)
         {
-            AddReceivingGridOrders(heatPressEntities.OrderListAll(productType), grid);
+            AddReceivingGridOrders(new HeatPressEntities().OrderListAll(productType), grid);
         }
         private void AddReceivingGridOrders(object results, RadGridView grid)
         {
@@ -1326,7 +1336,7 @@ namespace HeatPressDatabase
         private void FetchVendorList(RadMultiColumnComboBox cbo)
         {
             // This runs in a thread, SOLLATRA context is not allowed when update the UI;
-            AddVendorList(sollaTraEntities.ListCurrentVendors(), cbo);
+            AddVendorList(new SOLLATRAEntities().ListCurrentVendors(), cbo);
 
         }
         private void AddVendorList(object results, RadMultiColumnComboBox cbo)
@@ -1370,7 +1380,7 @@ namespace HeatPressDatabase
         {
             var productType = GetProductType();
             // This runs in a thread, Entity context is not allowed when update the UI;
-            AddDesignList(this.heatPressEntities.ItemListBasic(productType), cbo);
+            AddDesignList(new HeatPressEntities().ItemListBasic(productType), cbo);
 
         }
         private void AddDesignList(object results, RadMultiColumnComboBox cbo)
@@ -1483,11 +1493,15 @@ namespace HeatPressDatabase
             lblOrderingDesignID.Text = x;
         }
         /// <summary>
-        /// Casts both combo boxes' SelectedValue directly, so a design and a vendor must both be
-        /// selected. Only a quantity above zero is ordered.
+        /// A design and a vendor must both be selected. Only a quantity above zero is ordered.
         /// </summary>
         private void btnOrder_Click(object sender, EventArgs e)
         {
+            if (cboDesign.SelectedValue == null || cboVendor.SelectedValue == null)
+            {
+                RadMessageBox.Show("Select a design and a vendor.", "Make a selection.", MessageBoxButtons.OK);
+                return;
+            }
             Int32 _id = (Int32)cboDesign.SelectedValue;
             Int32 _qty = (Int32)spnOrdered.Value;
             Int32 _vendor = (Int32)cboVendor.SelectedValue;
@@ -1665,9 +1679,9 @@ namespace HeatPressDatabase
 
         /// <summary>
         /// Runs on a background thread for the life of the form and polls the settings every 30
-        /// seconds. A failed poll is logged only for ArgumentException and
-        /// InvalidOperationException, and the 30 second sleep in the finally block runs either way.
-        /// Any other exception ends the thread and stops the polling.
+        /// seconds. A failed poll is logged for ArgumentException, InvalidOperationException and
+        /// EntityException (the database out of reach), and the 30 second sleep in the finally
+        /// block runs either way. Any other exception ends the thread and stops the polling.
         /// </summary>
         private void FetchGlobalSettings()
         {
@@ -1678,7 +1692,7 @@ namespace HeatPressDatabase
             {
                 try
                 {
-                    AddGlobalSettings(heatPressEntities.GetSettings());
+                    AddGlobalSettings(new HeatPressEntities().GetSettings());
                 }
                 catch (ArgumentException)
                 {
@@ -1687,6 +1701,10 @@ namespace HeatPressDatabase
                 catch (InvalidOperationException)
                 {
                     log.Event($"InvalidOperationException: this.AddGlobalSettings(heatPressEntities.GetSettings());");
+                }
+                catch (EntityException)
+                {
+                    log.Event($"EntityException: this.AddGlobalSettings(heatPressEntities.GetSettings());");
                 }
 
 

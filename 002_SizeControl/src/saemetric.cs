@@ -176,6 +176,12 @@ namespace SizeControl
                     // left; 95 / 16 = 5 rem 15, then 15 / 8 = 1, so index 6 (3/8).
                     iMinor = Quotient(16, ref value); //8's
                     iMinor += Quotient(8, ref value); //4's
+                    // A remainder of 248 to 253 rounds up to the next whole inch.
+                    if (iMinor == 16)
+                    {
+                        iMajor++;
+                        iMinor = 0;
+                    }
                 }
                 // Changing the selection raises DropDown_SelectedIndexChanged, which calls Get and
                 // rewrites _value from the controls.
@@ -234,6 +240,12 @@ namespace SizeControl
                 int iMajor = Quotient(254, ref iData); //displays displays inches
                 int iMinor = Quotient(16, ref iData); //16ths
                     iMinor += Quotient(8, ref iData); //4ths
+                // Just below a whole inch the fraction rounds up to that inch.
+                if (iMinor == 16)
+                {
+                    iMajor++;
+                    iMinor = 0;
+                }
                 string sMinor = "";
                 switch (iMinor)
                 {

@@ -45,6 +45,8 @@ namespace HeatPressDatabase.Tests
             Assert.False(Check.Row(row, "NoSuchColumn"));
             Assert.False(Check.String(row, "Vendor"));
             Assert.True(Check.Int(row, "orderid", 1));
+            // A grid whose source was cleared has no current row.
+            Assert.False(Check.Int(null, "OrderID"));
         }
     }
 }

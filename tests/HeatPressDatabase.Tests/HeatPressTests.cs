@@ -70,6 +70,11 @@ namespace HeatPressDatabase.Tests
                 form.Close();
             }
             using (HeatPressEntities db = new HeatPressEntities()) Assert.DoesNotContain(id, Listed(db, type));
+            using (FormSingleSelection form = new FormSingleSelection(type, 1))
+            {
+                form.Show();
+                Assert.DoesNotContain(Ui.Field<RadGridView>(form, "grid").ChildRows, r => Equals(r.Cells[0].Value, id));
+            }
         }
 
         [Fact]
@@ -82,6 +87,8 @@ namespace HeatPressDatabase.Tests
                 form.Show();
                 RadGridView grid = Ui.Field<RadGridView>(form, "grid");
                 Ui.TypeNewRow(grid, ("Code1", "42"), ("Description", "Polyester"), ("Temp", "320"), ("Timer1", "15"), ("Machine", machine));
+                // The rebind after the add keeps one grouping by machine.
+                Assert.Single(grid.GroupDescriptors);
                 id = form.ID;
                 using (HeatPressEntities db = new HeatPressEntities())
                 {
@@ -111,20 +118,35 @@ namespace HeatPressDatabase.Tests
                 Assert.DoesNotContain(db.CodeList(), c => c.CodeID == id);
                 Assert.Equal((short)42, db.Codes.Find(id).Code1);
             }
+            using (CodeList form = new CodeList(0))
+            {
+                form.Show();
+                Assert.DoesNotContain(Ui.Field<RadGridView>(form, "grid").Groups.SelectMany(g => g.ChildRows), r => (int)r.Cells["CodeID"].Value == id);
+            }
         }
 
         [Fact]
         public void PlacementsAddedWithElementsThatFollowTheChosenPlacement()
         {
             string name = Unique("Sleeve");
+            int placementID;
+            Placement hidden = new Placement { Name = Unique("Hidden"), IsDeleted = true };
+            using (HeatPressEntities db = new HeatPressEntities())
+            {
+                db.Placements.Add(hidden);
+                db.SaveChanges();
+            }
             using (FormPlacement form = new FormPlacement(1))
             {
                 form.Show();
+                // A new placement is saved at once and becomes the chosen one.
                 Ui.TypeNewRow(Ui.Field<RadGridView>(form, "grid"), ("Name", name));
+                using (HeatPressEntities db = new HeatPressEntities()) placementID = db.Placements.Single(p => p.Name == name).PlacementID;
+                Assert.Equal(placementID, form.ID);
+                // Hidden placements are not listed.
+                Assert.DoesNotContain(Ui.Field<RadGridView>(form, "grid").ChildRows, r => (int)r.Cells["PlacementID"].Value == hidden.PlacementID);
                 form.Close();
             }
-            int placementID;
-            using (HeatPressEntities db = new HeatPressEntities()) placementID = db.Placements.Single(p => p.Name == name).PlacementID;
 
             using (FormPlacement form = new FormPlacement(placementID))
             {

@@ -98,6 +98,9 @@ namespace HeatPressDatabase.Tests
             {
                 RadGridView grid = Ui.Field<RadGridView>(main, "gridReceiving");
                 Exception failure = null;
+                // The sign-off box starts clear, and so does the sheet it asks for.
+                using (FormOrderReceived dialog = new FormOrderReceived(4, 1, ""))
+                    Assert.False(dialog.PrintApproval);
 
                 // Cancel: the order stays as it was.
                 MainWindow.Row(grid, "OrderID", data.SignOffOrderID).IsSelected = true;
@@ -124,7 +127,7 @@ namespace HeatPressDatabase.Tests
                         // Typed into the box, as the user enters the count.
                         Ui.Field<RadSpinEditor>(f, "spnQtyReceived").Text = "5";
                         Ui.Field<RadTextBox>(f, "txtInvoiceNumber").Text = "INV-R" + data.SignOffOrderID;
-                        // The box starts clear with the sheet asked for: ticked and cleared again.
+                        // Ticked and cleared again: no sheet.
                         Ui.Field<RadCheckBox>(f, "radCheckBox1").CheckState = CheckState.Checked;
                         Ui.Field<RadCheckBox>(f, "radCheckBox1").CheckState = CheckState.Unchecked;
                     }
@@ -177,7 +180,8 @@ namespace HeatPressDatabase.Tests
                             opened = f is FormOrderReceivedEdit;
                             RadGridView grid = Ui.Field<RadGridView>(f, "gridReceiving");
                             GridViewRowInfo row = MainWindow.Row(grid, "OrderID", data.OpenOrderID);
-                            row.IsSelected = true;
+                            // Another row is selected: the edit is saved to the row edited.
+                            grid.Rows.First(r => r != row).IsSelected = true;
                             // Typed into the cells, as the user edits them.
                             DataGridView view = Ui.Field<DataGridView>(grid, "view");
                             int index = ((IList<GridViewRowInfo>)Ui.Call(grid, "get_ShownRows")).IndexOf(row);

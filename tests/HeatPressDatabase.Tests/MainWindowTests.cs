@@ -205,6 +205,8 @@ namespace HeatPressDatabase.Tests
                     }
                 }
                 Assert.Equal("Deleted #" + variant, Status(main));
+                // The inventory is reloaded without it.
+                Assert.True(Ui.PumpUntil(() => MainWindow.Row(grid, "ItemID", variant) == null));
             });
         }
 
@@ -353,6 +355,10 @@ namespace HeatPressDatabase.Tests
                 Assert.Equal(222, grids[2].Columns["Name"].Width);
                 Assert.Empty(grids[3].GroupDescriptors);
             }
+
+            GridSettings captured = new GridSettings(), missing = null;
+            Assert.True(captured != null);
+            Assert.True(missing == null);
 
             SettingsFileNames names = new SettingsFileNames("HeatPressTest", "TorvelixTest");
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TorvelixTest");

@@ -130,7 +130,11 @@ namespace HeatPressDatabase.Tests
         {
             using (FormItem form = OpenItem())
             {
-                MainWindow.Row(Ui.Field<RadGridView>(form, "gridOrders"), "OrderID", data.OpenOrderID).IsSelected = true;
+                // Clicked as the user does: the view selects that row alone.
+                RadGridView orders = Ui.Field<RadGridView>(form, "gridOrders");
+                DataGridView view = Ui.Field<DataGridView>(orders, "view");
+                view.ClearSelection();
+                view.Rows[((IList<GridViewRowInfo>)Ui.Call(orders, "get_ShownRows")).IndexOf(MainWindow.Row(orders, "OrderID", data.OpenOrderID))].Selected = true;
 
                 IList<string> lines = Print(form, "BtnQty_Click");
 
@@ -174,10 +178,11 @@ namespace HeatPressDatabase.Tests
                 Timer viewerAnswer = null;
                 MainWindow.Row(Ui.Field<RadGridView>(main, "gridReceiving"), "OrderID", data.SignOffOrderID).IsSelected = true;
 
-                // The Order Received dialog (all 4 received, sign-off asked for by default), then the sheet.
+                // The Order Received dialog (all 4 received, the sign-off box ticked), then the sheet.
                 using (Ui.Answer(received =>
                 {
                     Ui.Field<RadSpinEditor>(received, "spnQtyReceived").Value = 4;
+                    Ui.Field<RadCheckBox>(received, "radCheckBox1").CheckState = CheckState.Checked;
                     viewerAnswer = Ui.Answer(viewer =>
                     {
                         lines = Ui.Field<Telerik.ReportViewer.WinForms.ReportViewer>(viewer, "reportViewer1").Lines;

@@ -28,6 +28,12 @@ namespace HeatPressDatabase.Tests
                 Assert.Equal(349, size.Value);
                 Assert.Equal(String.Format("{0:N1}", 34.9) + "mm", label.Text);
 
+                // Just below a whole inch the fraction rounds up to that inch.
+                size.Value = 250;
+                Assert.Equal("1", major.SelectedItem.Text);
+                Assert.Equal(0, minor.SelectedIndex);
+                Assert.Equal(254, size.Value);
+
                 // Reading Value recomputes from the drop downs: 1 and 1/2 is 254 + 127.
                 minor.SelectedIndex = 8;
                 Assert.Equal(381, size.Value);
@@ -37,6 +43,8 @@ namespace HeatPressDatabase.Tests
                 Assert.False(major.Visible);
                 millimetres.Value = 50.8m;
                 Assert.Equal(508, size.Value);
+                Assert.Equal("2in", label.Text);
+                millimetres.Value = 50.7m;
                 Assert.Equal("2in", label.Text);
 
                 size.IsMetric = false;

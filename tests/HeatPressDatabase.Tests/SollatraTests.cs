@@ -62,6 +62,11 @@ namespace HeatPressDatabase.Tests
             AddCustomer("A customer " + tag, false, false);
             AddCustomer("C hidden " + tag, false, true);
             AddCustomer("D vendor " + tag, true, false);
+            AddCustomer("E hidden vendor " + tag, true, true);
+
+            // The vendor form lists only the vendors that are not hidden.
+            using (FormCustomer form = OpenCustomers(true, 0))
+                Assert.Equal(new[] { "D vendor " + tag }, Shown(Ui.Field<RadGridView>(form, "grid")));
 
             using (FormCustomer form = OpenCustomers(false, 0))
             {
