@@ -452,7 +452,7 @@ namespace HeatPressDatabase
             // actual refresh.
             CboUsedDesigns_SelectedValueChanged(null, null);
             SetupMainGridLayout(gridInventory);              // Refresh Inventory Grid
-            SetuReceivingGridLayout(gridReceiving);          // Refresh Received/Open Grid
+            SetupReceivingGridLayout(gridReceiving);          // Refresh Received/Open Grid
             // Casts SelectedValue directly, so a design must still be selected in cboUsedDesigns.
             SetupUsedGridLayout(gridUseableOrders, (int)cboUsedDesigns.SelectedValue); // Refresh Usable Grid
 
@@ -489,7 +489,7 @@ namespace HeatPressDatabase
 
             CboUsedDesigns_SelectedValueChanged(null, null);
             SetupMainGridLayout(gridInventory);              // Refresh Inventory Grid
-            SetuReceivingGridLayout(gridReceiving);          // Refresh Received/Open Grid
+            SetupReceivingGridLayout(gridReceiving);          // Refresh Received/Open Grid
         }
 
         /// <summary>
@@ -1039,7 +1039,7 @@ namespace HeatPressDatabase
         /// <summary>
         /// Sets the display options and then reloads the receiving grid on a worker thread.
         /// </summary>
-        private void SetuReceivingGridLayout(RadGridView grid)
+        private void SetupReceivingGridLayout(RadGridView grid)
         {
             grid.AllowAddNewRow = false;
             grid.EnableFiltering = true;
@@ -1055,7 +1055,7 @@ namespace HeatPressDatabase
         /// </summary>
         private void RadOrderOpen_CheckStateChanged(object sender, EventArgs e)
         {
-            SetuReceivingGridLayout(gridReceiving);
+            SetupReceivingGridLayout(gridReceiving);
         }
         /// <summary>
         /// The query depends on the checked radio button (open, annual or all). When none is
@@ -1241,7 +1241,7 @@ namespace HeatPressDatabase
 
                 heatPressEntities.OrderUpdateQty(_orderID, 0, qtyReceived, 0, 0, invoice);
 
-                SetuReceivingGridLayout(gridReceiving);
+                SetupReceivingGridLayout(gridReceiving);
                 SetupMainGridLayout(gridInventory);
 
                 // The sign-off sheet is printed only when the dialog asks for it, and only after
@@ -1300,7 +1300,7 @@ namespace HeatPressDatabase
                 using (FormOrderReceivedEdit form = new FormOrderReceivedEdit(productType))
                 {
                     form.ShowDialog();
-                    SetuReceivingGridLayout(gridReceiving);
+                    SetupReceivingGridLayout(gridReceiving);
                     SetupMainGridLayout(gridInventory);
                 }
             }
@@ -1514,7 +1514,7 @@ namespace HeatPressDatabase
                 heatPressEntities.OrderCreate(_id, _qty, _vendor, _userName, DateTime.Now);
                 lblStatus.Text = "Design Ordered";
                 spnOrdered.Value = 0;
-                SetuReceivingGridLayout(gridReceiving);
+                SetupReceivingGridLayout(gridReceiving);
                 SetupMainGridLayout(gridInventory);
             }
             else
@@ -1620,7 +1620,7 @@ namespace HeatPressDatabase
             // The loaders below start one at a time. Each waits on the previous one's isLoading
             // marker, up to its time limit.
             SetupMainGridLayout(gridInventory);
-            SetuReceivingGridLayout(gridReceiving);
+            SetupReceivingGridLayout(gridReceiving);
             LoadVendorsMCBO();
             LoadDesignsMCBO();
             SetupExpiredGridLayout(gridExpired);
