@@ -42,7 +42,7 @@ namespace HeatPressDatabase
         /// settings poll query through a context of their own.
         /// </summary>
         readonly HeatPressEntities heatPressEntities;
-        readonly SOLLATRAEntities sollaTraEntities;
+        readonly SOLLATRAEntities sollatraEntities;
         /// <summary>
         /// The busy marker shared by all loaders: 0 means idle, any other value is the code of the
         /// load in progress.
@@ -1574,7 +1574,7 @@ namespace HeatPressDatabase
                 }
                 try
                 {
-                    sollaTraEntities = new SOLLATRAEntities();
+                    sollatraEntities = new SOLLATRAEntities();
                 }
                 catch (EntityException aex)
                 {
@@ -2192,7 +2192,7 @@ namespace HeatPressDatabase
             // We start threads .. ontop of the norm, may not be perfect closure
 
             heatPressEntities.Dispose();
-            sollaTraEntities.Dispose();
+            sollatraEntities.Dispose();
             log.Dispose();
 
         }
@@ -2236,7 +2236,7 @@ namespace HeatPressDatabase
             if (disposing && components != null)
             {
                 if (heatPressEntities != null) heatPressEntities.Dispose();
-                if (sollaTraEntities != null) sollaTraEntities.Dispose();
+                if (sollatraEntities != null) sollatraEntities.Dispose();
                 components.Dispose();
             }
             base.Dispose(disposing);
