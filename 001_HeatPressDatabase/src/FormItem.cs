@@ -409,10 +409,10 @@ namespace HeatPressDatabase
         private void BtnVendor_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboVendor.SelectedValue;
-            using (FormCustomer FormCustomer = new FormCustomer(true, currentID))
+            using (FormCustomer formCustomer = new FormCustomer(true, currentID))
             {
-                FormCustomer.ShowDialog();
-                int newID = FormCustomer.ID;
+                formCustomer.ShowDialog();
+                int newID = formCustomer.ID;
                 // The list is reloaded only when the dialog returns a different id. If the user
                 // closes without picking, the current binding stays as it is.
                 if (newID != currentID)
@@ -425,10 +425,10 @@ namespace HeatPressDatabase
         private void BtnCustomer_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboCustomer.SelectedValue;
-            using (FormCustomer FormCustomer = new FormCustomer(false, currentID))
+            using (FormCustomer formCustomer = new FormCustomer(false, currentID))
             {
-                FormCustomer.ShowDialog();
-                int newID = FormCustomer.ID;
+                formCustomer.ShowDialog();
+                int newID = formCustomer.ID;
                 if (newID != currentID)
                 {
                     SetupCustomer();
@@ -439,10 +439,10 @@ namespace HeatPressDatabase
         private void BtnColors_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboColor.SelectedValue;
-            using (FormSingleSelection FormSingleSelection = new FormSingleSelection(SelectionType.Color, currentID))
+            using (FormSingleSelection formSingleSelection = new FormSingleSelection(SelectionType.Color, currentID))
             {
-                FormSingleSelection.ShowDialog();
-                int newID = FormSingleSelection.ID;
+                formSingleSelection.ShowDialog();
+                int newID = formSingleSelection.ID;
                 if (newID != currentID)
                 {
                     SetupColor();
@@ -453,10 +453,10 @@ namespace HeatPressDatabase
         private void BtnGarment_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboGarment.SelectedValue;
-            using (FormSingleSelection FormSingleSelection = new FormSingleSelection(SelectionType.Garment, currentID))
+            using (FormSingleSelection formSingleSelection = new FormSingleSelection(SelectionType.Garment, currentID))
             {
-                FormSingleSelection.ShowDialog();
-                int newID = FormSingleSelection.ID;
+                formSingleSelection.ShowDialog();
+                int newID = formSingleSelection.ID;
                 if (newID != currentID)
                 {
                     SetupGarment();
@@ -467,10 +467,10 @@ namespace HeatPressDatabase
         private void BtnFormula_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboFormula.SelectedValue;
-            using (FormSingleSelection FormSingleSelection = new FormSingleSelection(SelectionType.Formula, currentID))
+            using (FormSingleSelection formSingleSelection = new FormSingleSelection(SelectionType.Formula, currentID))
             {
-                FormSingleSelection.ShowDialog();
-                int newID = FormSingleSelection.ID;
+                formSingleSelection.ShowDialog();
+                int newID = formSingleSelection.ID;
                 if (newID != currentID)
                 {
                     SetupFormula();
@@ -481,10 +481,10 @@ namespace HeatPressDatabase
         private void BtnStoreTypes_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboStoreType.SelectedValue;
-            using (FormSingleSelection FormSingleSelection = new FormSingleSelection(SelectionType.StoreType, currentID))
+            using (FormSingleSelection formSingleSelection = new FormSingleSelection(SelectionType.StoreType, currentID))
             {
-                FormSingleSelection.ShowDialog();
-                int newID = FormSingleSelection.ID;
+                formSingleSelection.ShowDialog();
+                int newID = formSingleSelection.ID;
                 if (newID != currentID)
                 {
                     SetupWebStore();
@@ -495,10 +495,10 @@ namespace HeatPressDatabase
         private void BtnLocation_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboLocation.SelectedValue;
-            using (FormSingleSelection FormSingleSelection = new FormSingleSelection(SelectionType.Location, currentID))
+            using (FormSingleSelection formSingleSelection = new FormSingleSelection(SelectionType.Location, currentID))
             {
-                FormSingleSelection.ShowDialog();
-                int newID = FormSingleSelection.ID;
+                formSingleSelection.ShowDialog();
+                int newID = formSingleSelection.ID;
                 if (newID != currentID)
                 {
                     SetupLocation();
@@ -509,10 +509,10 @@ namespace HeatPressDatabase
         private void BtnCode_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboCode.SelectedValue;
-            using (CodeList FormSingleSelection = new CodeList(currentID))
+            using (CodeList codeList = new CodeList(currentID))
             {
-                FormSingleSelection.ShowDialog();
-                int newID = FormSingleSelection.ID;
+                codeList.ShowDialog();
+                int newID = codeList.ID;
                 if (newID != currentID)
                 {
                     SetupCode();
@@ -523,10 +523,10 @@ namespace HeatPressDatabase
         private void BtnPlace1_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboPlace1.SelectedValue;
-            using (FormPlacement FormPlacement = new FormPlacement(currentID))
+            using (FormPlacement formPlacement = new FormPlacement(currentID))
             {
-                FormPlacement.ShowDialog();
-                int newID = FormPlacement.ID;
+                formPlacement.ShowDialog();
+                int newID = formPlacement.ID;
                 if (newID != currentID)
                 {
                     SetupPlacement(cboPlace1);
@@ -543,10 +543,10 @@ namespace HeatPressDatabase
         private void BtnPlace2_Click(object sender, EventArgs e)
         {
             int currentID = (int)cboPlace2.SelectedValue;
-            using (FormPlacement FormPlacement = new FormPlacement(currentID))
+            using (FormPlacement formPlacement = new FormPlacement(currentID))
             {
-                FormPlacement.ShowDialog();
-                int newID = FormPlacement.ID;
+                formPlacement.ShowDialog();
+                int newID = formPlacement.ID;
                 if (newID != currentID)
                 {
                     SetupPlacement(cboPlace2);
@@ -574,9 +574,9 @@ namespace HeatPressDatabase
             {
                 ReportDocument = report
             };
-            using (TorvelixReportViewer TorvelixReportViewer = new TorvelixReportViewer(reportSource))
+            using (TorvelixReportViewer viewer = new TorvelixReportViewer(reportSource))
             {
-                TorvelixReportViewer.ShowDialog();
+                viewer.ShowDialog();
             }
         }
         private void BtnSpine_Click(object sender, EventArgs e)
@@ -592,9 +592,9 @@ namespace HeatPressDatabase
             {
                 ReportDocument = report
             };
-            using (TorvelixReportViewer TorvelixReportViewer = new TorvelixReportViewer(reportSource))
+            using (TorvelixReportViewer viewer = new TorvelixReportViewer(reportSource))
             {
-                TorvelixReportViewer.ShowDialog();
+                viewer.ShowDialog();
             }
         }
         private void BtnQtyAll_Click(object sender, EventArgs e)
@@ -618,9 +618,9 @@ namespace HeatPressDatabase
             {
                 ReportDocument = report
             };
-            using (TorvelixReportViewer TorvelixReportViewer = new TorvelixReportViewer(reportSource))
+            using (TorvelixReportViewer viewer = new TorvelixReportViewer(reportSource))
             {
-                TorvelixReportViewer.ShowDialog();
+                viewer.ShowDialog();
             }
         }
         private void BtnQty_Click(object sender, EventArgs e)
@@ -650,9 +650,9 @@ namespace HeatPressDatabase
             {
                 ReportDocument = report
             };
-            using (TorvelixReportViewer TorvelixReportViewer = new TorvelixReportViewer(reportSource))
+            using (TorvelixReportViewer viewer = new TorvelixReportViewer(reportSource))
             {
-                TorvelixReportViewer.ShowDialog();
+                viewer.ShowDialog();
             }
         }
         private void NewItem_FormClosing(object sender, FormClosingEventArgs e)
