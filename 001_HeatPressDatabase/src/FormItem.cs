@@ -43,7 +43,7 @@ namespace HeatPressDatabase
                 var result = heatPressEntities.ItemSelect(ID);
                 if (result is not null)
                 {
-                    var x = result.Select(x => new ItemSelect_Result
+                    var rows = result.Select(x => new ItemSelect_Result
                     {
                         DesignNo = x.DesignNo,
                         CodeID = x.CodeID,
@@ -72,7 +72,7 @@ namespace HeatPressDatabase
                     }).ToList();
                     // Exactly one row is accepted. Zero rows or more than one row leave the empty
                     // default, whose nullable fields all read as null.
-                    if (x is not null && x.Count == 1) results = x[0];
+                    if (rows is not null && rows.Count == 1) results = rows[0];
                 }
             }
             catch (ArgumentNullException ex)
@@ -94,11 +94,11 @@ namespace HeatPressDatabase
                 var result = heatPressEntities.ImageGet(imageid);
                 if (result is not null)
                 {
-                    var x = result.Select(x => new ImageGet_Result
+                    var rows = result.Select(x => new ImageGet_Result
                     {
                         image = x.image,
                     }).ToList();
-                    if (x is not null && x.Count == 1) results = x[0];
+                    if (rows is not null && rows.Count == 1) results = rows[0];
                 }
             }
             catch (ArgumentNullException ex)
