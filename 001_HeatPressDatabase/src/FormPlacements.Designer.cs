@@ -72,7 +72,7 @@ namespace HeatPressDatabase
             this.grid.Size = new System.Drawing.Size(240, 436);
             this.grid.TabIndex = 11;
             this.grid.CurrentRowChanged += new Telerik.WinControls.UI.CurrentRowChangedEventHandler(this.radGridView1_CurrentRowChanged);
-            this.grid.UserAddedRow += new Telerik.WinControls.UI.GridViewRowEventHandler(this.Customer_UserAddedRow);
+            this.grid.UserAddedRow += new Telerik.WinControls.UI.GridViewRowEventHandler(this.Placement_UserAddedRow);
             this.grid.CustomFiltering += new Telerik.WinControls.UI.GridViewCustomFilteringEventHandler(this.radGridView1_CustomFiltering);
             // 
             // radGridView2
@@ -116,7 +116,7 @@ namespace HeatPressDatabase
             this.RootElement.MaxSize = new System.Drawing.Size(550, 1024);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Placement";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Customer_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Placement_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormPlacement_FormClosed);
             this.Load += new System.EventHandler(this.Placement_Load);
             ((System.ComponentModel.ISupportInitialize)(this.radStatusStrip1)).EndInit();

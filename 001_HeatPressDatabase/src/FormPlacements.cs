@@ -194,7 +194,7 @@ namespace HeatPressDatabase
             grid.Columns["PlacementID"].FilterDescriptor = filter;
         }
 
-        private void Customer_FormClosing(object sender, FormClosingEventArgs e)
+        private void Placement_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (heatPressEntities != null)
             {
@@ -209,7 +209,7 @@ namespace HeatPressDatabase
         /// Saves at once and rebinds, then makes the last row current so a newly added placement
         /// becomes the selection.
         /// </summary>
-        private void Customer_UserAddedRow(object sender, GridViewRowEventArgs e)
+        private void Placement_UserAddedRow(object sender, GridViewRowEventArgs e)
         {
             SaveToDatabase();
             BindGridToEntity();
