@@ -36,7 +36,7 @@ namespace HeatPressDatabase
             this.btnMainNewVendor = new Telerik.WinControls.UI.RadButtonElement();
             this.btnMainNewGarment = new Telerik.WinControls.UI.RadButtonElement();
             this.btnMainNewColor = new Telerik.WinControls.UI.RadButtonElement();
-            this.btnMainForumla = new Telerik.WinControls.UI.RadButtonElement();
+            this.btnMainFormula = new Telerik.WinControls.UI.RadButtonElement();
             this.btnMainNewCode = new Telerik.WinControls.UI.RadButtonElement();
             this.btnMainNewPlacement = new Telerik.WinControls.UI.RadButtonElement();
             this.btnMainLocation = new Telerik.WinControls.UI.RadButtonElement();
@@ -259,7 +259,7 @@ namespace HeatPressDatabase
             this.btnMainNewVendor,
             this.btnMainNewGarment,
             this.btnMainNewColor,
-            this.btnMainForumla,
+            this.btnMainFormula,
             this.btnMainNewCode,
             this.btnMainNewPlacement,
             this.btnMainLocation,
@@ -291,11 +291,11 @@ namespace HeatPressDatabase
             this.btnMainNewColor.Text = "Color";
             this.btnMainNewColor.Click += new System.EventHandler(this.BtnNewColor_Click);
             // 
-            // btnMainForumla
+            // btnMainFormula
             // 
-            this.btnMainForumla.Name = "btnMainForumla";
-            this.btnMainForumla.Text = "Formula";
-            this.btnMainForumla.Click += new System.EventHandler(this.BtnMainForumla_Click);
+            this.btnMainFormula.Name = "btnMainFormula";
+            this.btnMainFormula.Text = "Formula";
+            this.btnMainFormula.Click += new System.EventHandler(this.BtnMainFormula_Click);
             // 
             // btnMainNewCode
             // 

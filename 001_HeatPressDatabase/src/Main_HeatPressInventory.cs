@@ -128,7 +128,7 @@ namespace HeatPressDatabase
         private RadRadioButtonElement radOrderOpen;
         private RadRadioButtonElement radOrderAnnum;
         private RadRibbonBarGroup BarReceivingReceiving;
-        private RadButtonElement btnMainForumla;
+        private RadButtonElement btnMainFormula;
         private RadButtonElement btnMainLocation;
         private RadRadioButtonElement radOrderAll;
         private RadRibbonBarGroup BarUsagePrint;
@@ -2021,7 +2021,7 @@ namespace HeatPressDatabase
             gridReceiving.PrintStyle = style;
             gridReceiving.PrintPreview();
         }
-        private void BtnMainForumla_Click(object sender, EventArgs e)
+        private void BtnMainFormula_Click(object sender, EventArgs e)
         {
             Int32 id = 0;
 

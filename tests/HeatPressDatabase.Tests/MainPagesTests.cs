@@ -341,7 +341,7 @@ namespace HeatPressDatabase.Tests
                 ("btnMainNewVendor", typeof(FormCustomer), "Add Vendor"),
                 ("btnMainNewGarment", typeof(FormSingleSelection), "Add Garment"),
                 ("btnMainNewColor", typeof(FormSingleSelection), "Add Color"),
-                ("btnMainForumla", typeof(FormSingleSelection), "Add Formula"),
+                ("btnMainFormula", typeof(FormSingleSelection), "Add Formula"),
                 ("btnMainLocation", typeof(FormSingleSelection), "Add Location"),
                 ("btnMainNewStoreType", typeof(FormSingleSelection), "Add Store Type"),
                 ("btnMainNewCode", typeof(CodeList), "CodeList"),
