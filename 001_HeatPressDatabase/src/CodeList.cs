@@ -127,10 +127,7 @@ namespace HeatPressDatabase
 
         private void ButPrint_Click(object sender, EventArgs e)
         {
-            var report = new ReportCodes()
-            {
-
-            };
+            var report = new ReportCodes();
 
             var instanceReportSource = new InstanceReportSource();
             instanceReportSource.ReportDocument = report;
