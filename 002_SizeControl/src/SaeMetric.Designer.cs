@@ -58,37 +58,37 @@ namespace SizeControl
             Telerik.WinControls.UI.RadListDataItem radListDataItem39 = new Telerik.WinControls.UI.RadListDataItem();
             Telerik.WinControls.UI.RadListDataItem radListDataItem40 = new Telerik.WinControls.UI.RadListDataItem();
             Telerik.WinControls.UI.RadListDataItem radListDataItem41 = new Telerik.WinControls.UI.RadListDataItem();
-            this.spnMililleters = new Telerik.WinControls.UI.RadSpinEditor();
+            this.spnMillimeters = new Telerik.WinControls.UI.RadSpinEditor();
             this.ddMinor = new Telerik.WinControls.UI.RadDropDownList();
             this.lblDisplay = new Telerik.WinControls.UI.RadLabel();
             this.ddMajor = new Telerik.WinControls.UI.RadDropDownList();
-            ((System.ComponentModel.ISupportInitialize)(this.spnMililleters)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spnMillimeters)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddMinor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblDisplay)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddMajor)).BeginInit();
             this.SuspendLayout();
             // 
-            // spnMililleters
+            // spnMillimeters
             // 
-            this.spnMililleters.DecimalPlaces = 1;
-            this.spnMililleters.Dock = System.Windows.Forms.DockStyle.Left;
-            this.spnMililleters.Increment = new decimal(new int[] {
+            this.spnMillimeters.DecimalPlaces = 1;
+            this.spnMillimeters.Dock = System.Windows.Forms.DockStyle.Left;
+            this.spnMillimeters.Increment = new decimal(new int[] {
             1,
             0,
             0,
             65536});
-            this.spnMililleters.Location = new System.Drawing.Point(0, 0);
-            this.spnMililleters.Maximum = new decimal(new int[] {
+            this.spnMillimeters.Location = new System.Drawing.Point(0, 0);
+            this.spnMillimeters.Maximum = new decimal(new int[] {
             633,
             0,
             0,
             0});
-            this.spnMililleters.Name = "spnMililleters";
-            this.spnMililleters.Size = new System.Drawing.Size(64, 20);
-            this.spnMililleters.TabIndex = 6;
-            this.spnMililleters.TabStop = false;
-            this.spnMililleters.Visible = false;
-            this.spnMililleters.ValueChanged += new System.EventHandler(this.Spin_ValueChanged);
+            this.spnMillimeters.Name = "spnMillimeters";
+            this.spnMillimeters.Size = new System.Drawing.Size(64, 20);
+            this.spnMillimeters.TabIndex = 6;
+            this.spnMillimeters.TabStop = false;
+            this.spnMillimeters.Visible = false;
+            this.spnMillimeters.ValueChanged += new System.EventHandler(this.Spin_ValueChanged);
             // 
             // ddMinor
             // 
@@ -249,10 +249,10 @@ namespace SizeControl
             this.Controls.Add(this.lblDisplay);
             this.Controls.Add(this.ddMinor);
             this.Controls.Add(this.ddMajor);
-            this.Controls.Add(this.spnMililleters);
+            this.Controls.Add(this.spnMillimeters);
             this.Name = "UserControl1";
             this.Size = new System.Drawing.Size(262, 20);
-            ((System.ComponentModel.ISupportInitialize)(this.spnMililleters)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spnMillimeters)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddMinor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblDisplay)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddMajor)).EndInit();
@@ -263,7 +263,7 @@ namespace SizeControl
 
         #endregion
 
-        private Telerik.WinControls.UI.RadSpinEditor spnMililleters;
+        private Telerik.WinControls.UI.RadSpinEditor spnMillimeters;
         private Telerik.WinControls.UI.RadDropDownList ddMinor;
         private Telerik.WinControls.UI.RadLabel lblDisplay;
         private Telerik.WinControls.UI.RadDropDownList ddMajor;

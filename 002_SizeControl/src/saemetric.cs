@@ -37,7 +37,7 @@ namespace SizeControl
                 _isMetric = value;
                 ddMajor.Visible = !value;
                 ddMinor.Visible = !value;
-                spnMililleters.Visible = value;
+                spnMillimeters.Visible = value;
                 // The label always shows the unit that is not being entered, so the suffix is the
                 // opposite of the input mode.
                 if (_isMetric)
@@ -104,9 +104,9 @@ namespace SizeControl
             _value = 0;
             if (IsMetric) //Get the decimal mm value, and convert to an INT
             {
-                if (spnMililleters != null)
+                if (spnMillimeters != null)
                 {
-                    decimal dec = spnMililleters.Value;
+                    decimal dec = spnMillimeters.Value;
                         dec *= 10;
                     _value = Convert.ToInt32(dec);
                 }
@@ -159,7 +159,7 @@ namespace SizeControl
             _value = value; //integer.  254 = 1"
             decimal dValue = (decimal)_value;
             dValue /= 10;
-            spnMililleters.Value = dValue;
+            spnMillimeters.Value = dValue;
 
             try
             {
@@ -230,7 +230,7 @@ namespace SizeControl
         private void Spin_ValueChanged(object sender, EventArgs e)
         {
             //Convert to mm x10 and break it down into inches
-            decimal x = spnMililleters.Value;
+            decimal x = spnMillimeters.Value;
                 x *= 10;
             int iData = Convert.ToInt32(x);
             // The spin maximum of 633 mm gives 6330, so values in range always pass. Larger values

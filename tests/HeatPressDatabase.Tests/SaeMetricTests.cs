@@ -19,7 +19,7 @@ namespace HeatPressDatabase.Tests
                 form.Show();
                 RadDropDownList major = Ui.Field<RadDropDownList>(size, "ddMajor");
                 RadDropDownList minor = Ui.Field<RadDropDownList>(size, "ddMinor");
-                RadSpinEditor millimetres = Ui.Field<RadSpinEditor>(size, "spnMililleters");
+                RadSpinEditor millimetres = Ui.Field<RadSpinEditor>(size, "spnMillimeters");
                 RadLabel label = Ui.Field<RadLabel>(size, "lblDisplay");
 
                 size.Value = 349;
