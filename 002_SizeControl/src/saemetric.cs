@@ -198,16 +198,16 @@ namespace SizeControl
         /// Integer quotient; the dividend keeps the remainder.
         /// </summary>
         /// <param name="divisor"></param>
-        /// <param name="diveden"></param>
+        /// <param name="dividend"></param>
         /// <returns></returns>
-        private int Quotient(int divisor, ref int diveden)
+        private int Quotient(int divisor, ref int dividend)
         {
             int iRet = 0;
             // Zero, negative or too-small dividends return 0 and leave the dividend unchanged.
-            if (diveden > 0 && diveden >= divisor)
+            if (dividend > 0 && dividend >= divisor)
             {
-                iRet = diveden / divisor;
-                diveden = diveden - (iRet * divisor);
+                iRet = dividend / divisor;
+                dividend = dividend - (iRet * divisor);
             }
             return iRet;
         }
