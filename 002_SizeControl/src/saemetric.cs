@@ -157,7 +157,7 @@ namespace SizeControl
         private void Set(int value)
         {
             _value = value; //integer.  254 = 1"
-            decimal dValue = (decimal)_value;
+            decimal dValue = _value;
             dValue /= 10;
             spnMillimeters.Value = dValue;
 
@@ -221,7 +221,7 @@ namespace SizeControl
         {
             Get();
 
-            double dbl = (double)_value;
+            double dbl = _value;
             dbl /= 10;
             // Example: 603 shows as "60.3" plus the suffix, formatted with the current culture.
             lblDisplay.Text = String.Format("{0:N1}", dbl) + _suffix;
