@@ -63,12 +63,12 @@ namespace HeatPressDatabase
             gridReceiving.MasterTemplate.Columns.Add(strDescription);
 
             //add the line color
-            var strColorask = new GridViewTextBoxColumn();
-            strColorask.FieldName = "Color";
-            strColorask.Name = "Color";
-            strColorask.MaxLength = 50;
-            strColorask.TextAlignment = ContentAlignment.MiddleLeft;
-            gridReceiving.MasterTemplate.Columns.Add(strColorask);
+            var strColor = new GridViewTextBoxColumn();
+            strColor.FieldName = "Color";
+            strColor.Name = "Color";
+            strColor.MaxLength = 50;
+            strColor.TextAlignment = ContentAlignment.MiddleLeft;
+            gridReceiving.MasterTemplate.Columns.Add(strColor);
 
             //add the order ordered column
             var intOrderOnOrder = new GridViewTextBoxColumn();
@@ -79,12 +79,12 @@ namespace HeatPressDatabase
             gridReceiving.MasterTemplate.Columns.Add(intOrderOnOrder);
 
             //add the order received column
-            var intOrderCOmpleted = new GridViewTextBoxColumn();
-            intOrderCOmpleted.FieldName = "QtyReceived";
-            intOrderCOmpleted.Name = "QtyReceived";
-            intOrderCOmpleted.MaxLength = 50;
-            intOrderCOmpleted.TextAlignment = ContentAlignment.MiddleLeft;
-            gridReceiving.MasterTemplate.Columns.Add(intOrderCOmpleted);
+            var intOrderCompleted = new GridViewTextBoxColumn();
+            intOrderCompleted.FieldName = "QtyReceived";
+            intOrderCompleted.Name = "QtyReceived";
+            intOrderCompleted.MaxLength = 50;
+            intOrderCompleted.TextAlignment = ContentAlignment.MiddleLeft;
+            gridReceiving.MasterTemplate.Columns.Add(intOrderCompleted);
 
             var intOrderBackOrder = new GridViewTextBoxColumn();
             intOrderBackOrder.FieldName = "QtyOnOrder";
