@@ -31,7 +31,7 @@ psql_pg "-tAc \"select 1 from pg_database where datname='heatpress'\"" | grep -q
 export PGPASSWORD=heatpress
 pg_app() { psql -q -v ON_ERROR_STOP=1 -h localhost -U heatpress -d heatpress "$@"; }
 if [ "$mode" != start ] || ! pg_app -tAc "select 1 from pg_namespace where nspname='heatpress'" | grep -q 1; then
-  pg_app -f 001_HeatPressDatabase/src/Database/Sollatra.sql -f 001_HeatPressDatabase/src/Database/HeatPress.sql >/dev/null
+  pg_app -f HeatPressDatabase/Database/Sollatra.sql -f HeatPressDatabase/Database/HeatPress.sql >/dev/null
 fi
 
 dotnet build HeatPressDatabase.slnx -c Release -nologo -v quiet
@@ -41,7 +41,7 @@ export MONO_EVENTLOG_TYPE="local:$root/.eventlog"
 mkdir -p "$root/.eventlog"
 
 if [ "$mode" = start ]; then
-  exec mono 001_HeatPressDatabase/bin/Release/net48/HeatPressDatabase.exe
+  exec mono HeatPressDatabase/bin/Release/net48/HeatPressDatabase.exe
 fi
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48*/xunit.console.exe | head -1)
