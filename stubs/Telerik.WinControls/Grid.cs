@@ -834,12 +834,17 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        /// <summary>Shows a value set by code in its cell.</summary>
+        /// <summary>Shows a value set by code in its cell; a value the column's filter reads filters the rows again.</summary>
         internal void OnCellValueSet(GridViewRowInfo row, GridViewDataColumn column)
         {
             if (Thread.CurrentThread != uiThread)
             {
                 OnUiThread(() => OnCellValueSet(row, column));
+                return;
+            }
+            if (MasterTemplate.EnableFiltering && column.FilterDescriptor != null)
+            {
+                Reset();
                 return;
             }
             int index = shown.IndexOf(row);

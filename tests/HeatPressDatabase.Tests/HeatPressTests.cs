@@ -156,6 +156,7 @@ namespace HeatPressDatabase.Tests
                 Assert.Equal(placementID, elements.Columns["PlacementID"].FilterDescriptor.Value);
 
                 Ui.TypeNewRow(elements, ("A", "3"), ("B", "Logo"));
+                Assert.Contains(elements.Rows.Last(), elements.ChildRows);
                 Assert.Equal(placementID, elements.Rows.Last().Cells["PlacementID"].Value);
 
                 grid.Rows.Single(r => (int)r.Cells["PlacementID"].Value == 1).IsCurrent = true;
