@@ -191,6 +191,8 @@ namespace Telerik.WinControls.UI
             view.CellParsing += View_CellParsing;
             view.CellFormatting += View_CellFormatting;
             view.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
+            // Mono's check box cell takes a click without marking itself dirty: the click commits it.
+            view.CellContentClick += (s, e) => { if (view.CurrentCell is DataGridViewCheckBoxCell) view.EndEdit(); };
             view.CellClick += View_CellClick;
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.MouseUp += View_MouseUp;

@@ -63,7 +63,7 @@ namespace HeatPressDatabase.Tests
                 id = form.ID;
                 using (HeatPressEntities db = new HeatPressEntities()) Assert.Contains(id, Listed(db, type));
 
-                grid.CurrentRow.Cells["IsDeleted"].Value = true;
+                Ui.ClickCell(grid, "IsDeleted");
                 GridViewCustomFilteringEventArgs filter = new GridViewCustomFilteringEventArgs(grid.CurrentRow);
                 Ui.Call(form, "FormSingleSelection_CustomFiltering", grid, filter);
                 Assert.False(filter.Visible);

@@ -94,6 +94,14 @@ namespace HeatPressDatabase.Tests
             Call(Field<DataGridView>(grid, "view"), "ProcessDialogKey", key);
         }
 
+        /// <summary>A click on the content of a cell of the current row, such as its check box.</summary>
+        public static void ClickCell(RadGridView grid, string column)
+        {
+            DataGridView view = Field<DataGridView>(grid, "view");
+            view.CurrentCell = view[grid.Columns[column].Index, view.CurrentCell.RowIndex];
+            Call(view, "OnCellContentClick", new DataGridViewCellEventArgs(view.CurrentCell.ColumnIndex, view.CurrentCell.RowIndex));
+        }
+
         /// <summary>
         /// Answers the next modal window that opens (a message box or a dialog): the handler gets
         /// the window, may fill it in, and returns the result it closes with. Disposing the returned
